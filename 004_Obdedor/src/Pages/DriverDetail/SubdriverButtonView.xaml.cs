@@ -1,6 +1,4 @@
 using Obdedor.Models;
-using Obdedor.PageModels;
-using Obdedor.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using MessagingCenter = Xamarin.Forms.MessagingCenter;

@@ -6,7 +6,6 @@ using Obdedor.Api;
 using Obdedor.Models;
 using Obdedor.Pages.Dialogs;
 using Obdedor.Resources;
-using Obdedor.TranslateExtension;
 using Obdedor.Utils;
 using Obdedor.Views;
 using Xamarin.Forms;
@@ -18,7 +17,6 @@ using Obdedor.Tooltips;
 
 namespace Obdedor.Pages.Home
 {
-    [XamlFilePath("Pages/Home/HomePage.xaml")]
     public partial class HomePage : ObdedorPage
     {
         /// <summary>

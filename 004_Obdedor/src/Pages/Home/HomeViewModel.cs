@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Obdedor.Models;
 using Obdedor.Pages.DriverDetail;
-using Obdedor.Views.RadarChart;
+using static Obdedor.Views.RadarChart;
 using Xamarin.Forms;
 
 namespace Obdedor.Pages.Home {

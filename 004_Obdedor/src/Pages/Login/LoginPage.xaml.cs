@@ -1,6 +1,5 @@
 using System;
 using Rg.Plugins.Popup.Pages;
-using Obdedor.TranslateExtension;
 using Obdedor.Utils;
 using Obdedor.Views;
 using Xamarin.Forms;
@@ -12,7 +11,6 @@ using Obdedor.Api;
 
 namespace Obdedor.Pages.Login
 {
-    [XamlFilePath("Pages/Login/LoginPage.xaml")]
     public partial class LoginPage : ContentPage
     {
         /// <summary>

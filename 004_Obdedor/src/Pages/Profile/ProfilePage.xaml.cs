@@ -12,7 +12,6 @@ using Obdedor.Tooltips;
 
 using Obdedor.Resources;
 using Obdedor.Views;
-using Obdedor.Services;
 using Obdedor.Models;
 
 namespace Obdedor.Pages.Profile
