@@ -63,7 +63,7 @@ namespace Obdedor
                 }));
             MessagingCenter.Subscribe<object>(this, "Logout", sender =>
             {
-                Settings.Token = null;
+                Settings.SessionToken = null;
                 MainPage = new LoginPage();
             });
             MessagingCenter.Subscribe<object>(this, "BarColorChange", sender =>
@@ -82,7 +82,7 @@ namespace Obdedor
         /// </summary>
         private async void ChangeMainPage()
         {
-            if (string.IsNullOrEmpty(Settings.Token))
+            if (string.IsNullOrEmpty(Settings.SessionToken))
             {
                 MainPage = new LoginPage();
                 return;
