@@ -44,6 +44,9 @@ namespace Obdedor
             MessagingCenter.Subscribe<object>(this, "NavigateHome", sender => _navigationPage.PopToRootAsync());
             MessagingCenter.Subscribe<object>(this, "NavigatePrevious", sender => _navigationPage.PopAsync());
             MessagingCenter.Subscribe<object, PopupPage>(this, "ShowPopup", (sender, popup) => PopupNavigation.Instance.PushAsync(popup));
+            // A main driver's popup is in its colour; a subdriver's is plain.
+            MessagingCenter.Subscribe<object, Driver>(this, "DriverPopup", (sender, driver) =>
+                PopupNavigation.Instance.PushAsync(Drivers.List.Contains(driver) ? (PopupPage)new ColorDriverInfoPopupPage(driver) : new DriverInfoPopupPage(driver)));
             MessagingCenter.Subscribe<object, Exception>(this, "DisplayException", (sender, exception) =>
                 PopupNavigation.Instance.PushAsync(new SimpleSingleButtonPopupPage
                 {

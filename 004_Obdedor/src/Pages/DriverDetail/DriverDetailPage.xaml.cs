@@ -85,7 +85,9 @@ namespace Obdedor.Pages.DriverDetail
                     Text = chartColumn.Label
                 };
                 colorContainer.Content = label;
+                ChartLabels.Children.Add(colorContainer);
             }
+            Chart.Data = stepValues;
         }
 
         protected override void OnAppearing()
