@@ -1,7 +1,7 @@
 // Stand-in for Android.App.Dialog: a window over the activity that waits until the user answers it.
 namespace Android.App
 {
-    public abstract class Dialog
+    public abstract class Dialog : Java.Lang.Object
     {
         public void Show() => ActivityThread.Current.Dialogs.Add(this);
 

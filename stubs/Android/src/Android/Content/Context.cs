@@ -3,7 +3,7 @@ using Android.App;
 
 namespace Android.Content
 {
-    public abstract class Context
+    public abstract class Context : Java.Lang.Object
     {
         public virtual Context ApplicationContext => Application.Context;
 

@@ -4,7 +4,7 @@ using Android.OS;
 
 namespace Android.Content
 {
-    public class Intent
+    public class Intent : Java.Lang.Object
     {
         public Intent(Context packageContext, Type type)
         {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Android.OS
 {
-    public class Bundle
+    public class Bundle : Java.Lang.Object
     {
         private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
 

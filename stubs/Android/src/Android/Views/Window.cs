@@ -3,7 +3,7 @@ using Android.Graphics;
 
 namespace Android.Views
 {
-    public class Window
+    public class Window : Java.Lang.Object
     {
         public Color StatusBarColor { get; private set; }
 
