@@ -9,6 +9,7 @@ using System.Threading;
 using Android.App;
 using Android.Content;
 using Obdedor.Droid;
+using Obdedor.Helpers;
 using Plugin.Media;
 using Rg.Plugins.Popup.Services;
 using SkiaSharp;
@@ -30,7 +31,14 @@ namespace Handset
         /// </summary>
         public Phone(string apiAddress, string dataDir)
         {
-            // An earlier app of this process (tests start several) must not answer this one's messages.
+            // Each start is a new process: nothing of an earlier app of this process (tests start
+            // several) is left on screen or answers this one's messages.
+            foreach (var popup in PopupNavigation.Instance.PopupStack.ToList())
+            {
+                PopupNavigation.Instance.RemovePageAsync(popup);
+            }
+            com.dravavex.bug.BugReporting.ReportScreenOpen = false;
+            CrossMedia.Current.NextPhotoPath = null;
             GC.Collect();
             GC.WaitForPendingFinalizers();
 
@@ -55,8 +63,7 @@ namespace Handset
                 {
                     Forms.Init(_thread.Application, null);
                     Xamarin.Forms.Application.Current = new Xamarin.Forms.Application();
-                    Xamarin.Forms.Application.Current.Properties["ApiAddress"] = apiAddress;
-                    Xamarin.Forms.Application.Current.SavePropertiesAsync();
+                    Settings.ApiAddress = apiAddress;
                 }
                 var launcher = typeof(MainActivity).Assembly.GetTypes()
                     .Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
