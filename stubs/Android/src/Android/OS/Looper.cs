@@ -64,7 +64,18 @@ namespace Android.OS
             }
         }
 
-        public void Quit() => _queue.CompleteAdding();
+        /// <summary>
+        /// Ends the main thread once what is queued has run; code running outside an app afterwards
+        /// (tests) gets a main looper without a thread again.
+        /// </summary>
+        public void Quit()
+        {
+            _queue.CompleteAdding();
+            if (MainLooper == this)
+            {
+                MainLooper = new Looper();
+            }
+        }
 
         private void Loop()
         {
