@@ -15,6 +15,7 @@ namespace Handset
                 string line;
                 while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
                 {
+                    Console.WriteLine();
                     Console.WriteLine(phone.Do(line));
                 }
             }
