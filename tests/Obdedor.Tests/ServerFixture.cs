@@ -12,8 +12,9 @@ using Xunit;
 namespace Obdedor.Tests
 {
     /// <summary>
-    /// Starts the server stand-in on a free loopback port, points Settings.ApiAddress at it and
-    /// keeps what it prints. A test class takes it as IClassFixture (a fresh server per class) and
+    /// Starts the server stand-in on a free loopback port, starts the Forms platform with its
+    /// settings storage in a fresh folder, points Settings.ApiAddress at the server and keeps what
+    /// the server prints. A test class takes it as IClassFixture (a fresh server per class) and
     /// joins the collection below, so classes sharing the app's static state run one at a time.
     /// </summary>
     public class ServerFixture : IDisposable
@@ -22,13 +23,18 @@ namespace Obdedor.Tests
 
         private readonly Process _process;
         private readonly List<string> _output = new List<string>();
+        private readonly string _data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
         public ServerFixture()
         {
+            Forms.Init(new Android.App.Application(_data), null);
+            Application.Current = new Application();
+
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             Url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
+            Settings.ApiAddress = Url;
 
             // The server is built beside the tests through the project reference.
             var start = new ProcessStartInfo("dotnet")
@@ -52,9 +58,16 @@ namespace Obdedor.Tests
             };
             _process.Start();
             _process.BeginOutputReadLine();
-            WaitForOutput("Now listening on: " + Url);
-
-            Settings.ApiAddress = Url;
+            try
+            {
+                WaitForOutput("Now listening on: " + Url);
+            }
+            catch
+            {
+                // xunit does not dispose a fixture whose constructor throws.
+                _process.Kill();
+                throw;
+            }
         }
 
         public string Url { get; }
@@ -84,6 +97,8 @@ namespace Obdedor.Tests
         {
             _process.Kill();
             _process.Dispose();
+            if (Directory.Exists(_data))
+                Directory.Delete(_data, true);
         }
     }
 
