@@ -6,7 +6,6 @@ using Obdedor.Models;
 using Obdedor.Pages;
 using Obdedor.Pages.Dialogs;
 using Obdedor.Pages.DriverSetup;
-using Obdedor.Pages.Eval;
 using Obdedor.Pages.Home;
 using Obdedor.Pages.Loading;
 using Obdedor.Pages.Login;

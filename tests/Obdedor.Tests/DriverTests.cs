@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Handset;
+using Obdedor.Api;
+using Obdedor.Constants;
+using Obdedor.Models;
+using Obdedor.Pages.DriverSetup;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Obdedor.Tests
+{
+    [Collection(ServerFixture.Collection)]
+    public class DriverTests : IClassFixture<ServerFixture>, IDisposable
+    {
+        private readonly Phone _phone;
+        private readonly string _data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        // Signed in with the app's session, as a second client of the same user.
+        private readonly ObdedorApi _api = new ObdedorApi();
+
+        public DriverTests(ServerFixture server)
+        {
+            _phone = new Phone(server.Url, _data);
+        }
+
+        public void Dispose()
+        {
+            _phone.Dispose();
+            if (Directory.Exists(_data))
+                Directory.Delete(_data, true);
+        }
+
+        private string LogIn(string email, string password)
+        {
+            _phone.Do("type OrganizationEntry acme");
+            _phone.Do("type EmailEntry " + email);
+            _phone.Do("type PasswordEntry " + password);
+            var screen = PastPopups(_phone.Do("tap LoginButton"));
+            // Earlier tests' apps, unreachable once this one's home is up, would still answer
+            // messages until collected.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            return screen;
+        }
+
+        /// <summary>
+        /// The home opens with its first-time tooltips, one after another, or the reminder to fill
+        /// in today.
+        /// </summary>
+        private string PastPopups(string screen)
+        {
+            while (screen.StartsWith("popup TooltipCollectionPage") || screen.StartsWith("popup SimpleDoubleButtonPopupPage"))
+                screen = _phone.Do(screen.StartsWith("popup TooltipCollectionPage") ? "tap TooltipContainer" : "tap NO");
+            return screen;
+        }
+
+        /// <summary>
+        /// Opens the driver setup as the profile's button does, and moves past its intro.
+        /// </summary>
+        private string OpenDriverSetup()
+        {
+            Device.BeginInvokeOnMainThread(() => MessagingCenter.Send<object, Page>(this, "NavigateTo", new DriverSetupPage()));
+            return _phone.Do("tap NEXT");
+        }
+
+        private static string Ranked(string screen) =>
+            string.Join(",", screen.Split('\n').SkipWhile(l => !l.Contains("Grid OrderedGrid")).Skip(1)
+                .TakeWhile(l => !l.Contains("Grid UnorderedGrid")).Where(l => l.Contains("Label \"") && l.Contains("tappable")).Select(l => l.Split('"')[1]));
+
+        [Fact]
+        public void DetailPageShowsTheMonthFromTheServer()
+        {
+            LogIn("anna@acme.test", "anna-pass");
+            // Last month's work days are all in the past, so the server has them to fill in.
+            var start = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1);
+            var days = _api.GetEvaluations(start, start.AddMonths(1)).Result.Where(e => e.id > 0).ToList();
+            for (var i = 0; i < 2; i++)
+            {
+                days[i].activity = "work";
+                days[i].data = new EvaluationData { drivers = new List<EvaluationData.DriverData> { new EvaluationData.DriverData { driver = "growth", elaboration = i == 0, rating = 0.5 } } };
+                _api.PutEvaluation(days[i]).Wait();
+            }
+
+            _phone.Do("tap <");
+            var screen = _phone.Do("tap Growth");
+
+            Assert.StartsWith("page DriverDetailPage \"GROWTH\"", screen);
+            // One of the two completed days elaborated Growth.
+            Assert.Contains("Label \"50 %\"", screen);
+            Assert.Contains("StackLayout ChartLabels\n    Label \"" + days[0].date.Day + "\"", screen);
+        }
+
+        [Fact]
+        public void RankingAllSixEnablesNextAndSubmitStoresIt()
+        {
+            LogIn("anna@acme.test", "anna-pass");
+            OpenDriverSetup();
+            // The saved ranking is taken back out, so nothing is ranked.
+            foreach (var driver in Drivers.List)
+                _phone.Do("tap " + driver.Name);
+            foreach (var name in new[] { "Result", "Support", "Space", "Energy", "Growth" })
+                Assert.Contains("NextButton \"NEXT\" disabled", _phone.Do("tap " + name));
+
+            Assert.EndsWith("NextButton \"NEXT\"", _phone.Do("tap Challenge"));
+            Assert.Contains("ListView MyListView", _phone.Do("tap NextButton"));
+            _phone.Do("tap DONE");
+
+            Assert.Equal(new[] { "result", "support", "space", "energy", "growth", "challenge" },
+                _api.GetUser().Result.driver_ranking.Select(r => r.driver));
+        }
+
+        [Fact]
+        public void SavedRankingIsPreselected()
+        {
+            LogIn("anna@acme.test", "anna-pass");
+            _api.PatchDriverPrefs(new[] { "space", "energy", "result", "challenge", "support", "growth" }
+                .Select(k => new User.DriverRanking { driver = k, subdrivers = new List<string>() }).ToList()).Wait();
+
+            var screen = OpenDriverSetup();
+
+            Assert.Equal("Space,Energy,Result,Challenge,Support,Growth", Ranked(screen));
+            Assert.EndsWith("NextButton \"NEXT\"", screen);
+        }
+
+        [Fact]
+        public void TappedDriverOpensItsPopupAndCloseRemovesIt()
+        {
+            LogIn("anna@acme.test", "anna-pass");
+
+            // A main driver's popup is in its colour, with its subdrivers.
+            var screen = _phone.Do("tap GrowthInfo");
+            Assert.StartsWith("popup ColorDriverInfoPopupPage\n  Image Growth_Icon\n  WideKerningLabel \"Growth\"\n  Label \"Learning\"", screen);
+            Assert.StartsWith("page HomePage", _phone.Do("tap OK"));
+
+            _phone.Do("tap Growth");
+            Assert.StartsWith("popup DriverInfoPopupPage\n  Image Growth_Info_Icon\n  WideKerningLabel \"Learning\"", _phone.Do("tap Learning"));
+            Assert.StartsWith("page DriverDetailPage", _phone.Do("tap OK"));
+        }
+
+        [Fact]
+        public void FirstLoginGoesThroughOnboardingToDriverSetupAndHome()
+        {
+            Assert.StartsWith("page OnBoardingPage", LogIn("bram@acme.test", "bram-pass"));
+            Assert.Contains("browser: http://support.example/", _phone.Do("tap Tap here for the full privacy statement."));
+            _phone.Do("back");
+
+            Assert.Contains("Label \"Welcome, Bram! Let us set up your app.\"", _phone.Do("tap ACCEPT"));
+            for (var i = 0; i < 3; i++)
+                _phone.Do("tap NEXT");
+            Assert.StartsWith("page DriverSetupPage", _phone.Do("tap NEXT"));
+
+            _phone.Do("tap NEXT");
+            foreach (var driver in Drivers.List)
+                _phone.Do("tap " + driver.Name);
+            _phone.Do("tap NextButton");
+            _phone.Do("tap DONE");
+
+            Assert.StartsWith("page HomePage", PastPopups(_phone.Do("tap OK")));
+        }
+    }
+}
