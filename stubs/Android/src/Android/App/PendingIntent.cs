@@ -1,0 +1,28 @@
+// Stand-in for Android.App.PendingIntent: an intent the system sends later for the app (when a notification is tapped).
+using Android.Content;
+
+namespace Android.App
+{
+    public class PendingIntent : Java.Lang.Object
+    {
+        private readonly Context _context;
+
+        private PendingIntent(Context context, Intent intent)
+        {
+            _context = context;
+            Intent = intent;
+        }
+
+        public Intent Intent { get; }
+
+        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(context, intent);
+
+        public void Send() => _context.StartActivity(Intent);
+    }
+
+    [System.Flags]
+    public enum PendingIntentFlags
+    {
+        OneShot = 0x40000000
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Android.Util.DisplayMetrics: the screen's pixel density (pixels per dp).
+namespace Android.Util
+{
+    public class DisplayMetrics : Java.Lang.Object
+    {
+        public float Density { get; set; } = 2;
+    }
+}
