@@ -3,6 +3,6 @@ namespace Android.Util
 {
     public class DisplayMetrics : Java.Lang.Object
     {
-        public float Density { get; set; } = 2;
+        public float Density { get; } = (float)Xamarin.Forms.Forms.Density;
     }
 }
