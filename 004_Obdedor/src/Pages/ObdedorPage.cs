@@ -30,6 +30,7 @@ namespace Obdedor.Pages
         protected override void OnAppearing()
         {
             base.OnAppearing();
+            RefreshBarColor();
 
             // Removing before re-adding keeps the shared item from appearing twice when the page
             // reappears, and lets a change to the Dravavex setting take effect on the next

@@ -23,6 +23,10 @@ namespace Handset
                 text.AppendLine("crash: " + thread.Looper.Crash.GetType().Name + ": " + thread.Looper.Crash.Message);
                 thread.Looper.Crash = null;
             }
+            foreach (var notification in Natives.StatusBar())
+            {
+                text.AppendLine(notification);
+            }
             if (thread.Browser != null)
             {
                 return text.Append("browser: " + thread.Browser).ToString();
@@ -99,7 +103,7 @@ namespace Handset
 
         /// <summary>
         /// Gives each element of the page its platform and lays the page out at the phone's size.
-        /// This is where each element's Android renderer will be made, through the Registrar.
+        /// (Each shown element's Android renderer is made as it is printed, see Natives.)
         /// </summary>
         private static void Attach(Page page)
         {
@@ -141,6 +145,11 @@ namespace Handset
             if (line != null)
             {
                 text.Append(' ', depth * 2).AppendLine(line);
+                var drawn = Natives.Drawn(element);
+                if (!string.IsNullOrEmpty(drawn))
+                {
+                    text.Append(' ', depth * 2 + 2).AppendLine("android: " + drawn);
+                }
                 depth++;
             }
             foreach (var child in Children(element))
@@ -185,7 +194,7 @@ namespace Handset
                     break;
                 case Layout _:
                 case BoxView _:
-                    if (string.IsNullOrEmpty(element.StyleId) && !Tappable(element))
+                    if (string.IsNullOrEmpty(element.StyleId) && !Tappable(element) && Natives.Renderer(element) == null)
                     {
                         return null;
                     }
@@ -242,13 +251,17 @@ namespace Handset
         /// </summary>
         public static Element Find(ActivityThread thread, string name)
         {
-            var page = thread.TopActivity is Xamarin.Forms.Platform.Android.FormsAppCompatActivity ? TopPage() : null;
-            if (page == null)
-            {
-                return null;
-            }
-            var shown = page.ToolbarItems.Cast<Element>().Concat(Children(page).SelectMany(Shown)).ToList();
+            var shown = Shown(thread);
             return shown.FirstOrDefault(e => e.StyleId == name) ?? shown.FirstOrDefault(e => Text(e) == name);
+        }
+
+        /// <summary>
+        /// The toolbar items and shown elements of the page on top.
+        /// </summary>
+        public static List<Element> Shown(ActivityThread thread)
+        {
+            var page = thread.TopActivity is Xamarin.Forms.Platform.Android.FormsAppCompatActivity ? TopPage() : null;
+            return page == null ? new List<Element>() : page.ToolbarItems.Cast<Element>().Concat(Children(page).SelectMany(Shown)).ToList();
         }
 
         /// <summary>
@@ -265,6 +278,8 @@ namespace Handset
             {
                 case ToolbarItem item:
                     ((IMenuItemController)item).Activate();
+                    return null;
+                case View view when Natives.Tap(view):
                     return null;
                 case Button button:
                     ((IButtonController)button).SendClicked();

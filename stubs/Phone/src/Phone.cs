@@ -1,6 +1,7 @@
 // Stand-in for the phone: starts the head's launcher activity, runs the app's main loop and, after each command, shows the screen.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -177,7 +178,7 @@ namespace Handset
         private string Tap(string[] words)
         {
             var element = Find(words, words.Length, out var note);
-            return element == null ? note : Display.Tap(element);
+            return element == null ? Natives.TapText(Display.Shown(_thread), string.Join(" ", words)) : Display.Tap(element);
         }
 
         private string Type(string[] words)
@@ -221,8 +222,19 @@ namespace Handset
             return null;
         }
 
-        // Hook: a touch goes through the view's Android renderer (its OnTouchEvent), which this phone does not make yet.
-        private string Touch(string[] words) => "touch needs the view's renderer, which this phone does not make yet";
+        /// <summary>
+        /// A touch at a height (dp from the view's top) goes through the view's Android renderer.
+        /// </summary>
+        private string Touch(string[] words)
+        {
+            var element = Find(words, 1, out var note);
+            var renderer = element == null ? null : Natives.Renderer(element);
+            if (renderer == null || words.Length < 2 || !float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var y))
+            {
+                return note ?? (renderer == null ? words[0] + " has no Android renderer" : "touch takes a name and a height");
+            }
+            return Natives.Touch(renderer.View, y) ? null : words[0] + " takes no touch";
+        }
 
         private string Answer(string[] words)
         {
@@ -264,8 +276,7 @@ namespace Handset
             return null;
         }
 
-        // Hook: a GCM message reaches the head's GcmListenerService (OnMessageReceived), which this phone does not run yet.
-        private string Push(string[] words) => "push needs the app's GCM service, which this phone does not run yet";
+        private string Push(string[] words) => Natives.Push(words);
 
         private string Photo(string[] words)
         {
