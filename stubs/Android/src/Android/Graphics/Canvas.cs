@@ -15,7 +15,7 @@ namespace Android.Graphics
 
         public void DrawPath(Path path, Paint paint) => Drawn.Add($"path {path} {paint}");
 
-        public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint) => Drawn.Add($"bitmap {bitmap} at {left:0.#},{top:0.#}");
+        public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint) => Drawn.Add($"bitmap {bitmap.Name} at {left:0.#},{top:0.#}");
 
         public int Save()
         {

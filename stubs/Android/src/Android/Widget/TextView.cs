@@ -35,7 +35,8 @@ namespace Android.Widget
         public void SetTypeface(Typeface typeface, TypefaceStyle style) => Typeface = typeface;
 
         protected override void OnDraw(Canvas canvas) =>
-            canvas.Drawn.Add($"text \"{Text}\" {Typeface?.Name ?? "default"} {TextSize:0.#} {new Color(CurrentTextColor)} {Gravity}"
+            canvas.Drawn.Add($"text \"{Text}\" {Typeface?.Name ?? "default"} {TextSize:0.#} {new Color(CurrentTextColor)}"
+                + ((int)Gravity & 7) switch { 1 => " centred", 3 => " left", 5 => " right", _ => "" }
                 + (LetterSpacing != 0 ? $" spacing {LetterSpacing:0.##}" : "")
                 + (PaintFlags.HasFlag(PaintFlags.UnderlineText) ? " underline" : ""));
     }

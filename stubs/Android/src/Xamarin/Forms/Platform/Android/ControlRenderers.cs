@@ -44,7 +44,19 @@ namespace Xamarin.Forms.Platform.Android
                 SetNativeControl(new AButton(Context));
                 Control.Click += (sender, args) => Element.SendClicked();
             }
+            UpdateBackgroundColor();
             TextRenderers.Update(Control, Element.Text, Element.TextColor, Element.FontSize);
+        }
+
+        /// <summary>
+        /// A button's colour is its native button's background.
+        /// </summary>
+        protected override void UpdateBackgroundColor()
+        {
+            if (Control != null && !Element.BackgroundColor.IsDefault)
+            {
+                Control.SetBackgroundColor(Element.BackgroundColor.ToAndroid());
+            }
         }
 
         /// <summary>
@@ -119,7 +131,7 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
 
-        private void UpdateSource() => Control.SetImageBitmap(Element.Source == null ? null : new Bitmap(Element.Source.ToString(), Width, Height));
+        private void UpdateSource() => Control.SetImageBitmap(Element.Source == null ? null : new Bitmap(Element.Source.ToString(), 0, 0));
     }
 
     internal static class TextRenderers

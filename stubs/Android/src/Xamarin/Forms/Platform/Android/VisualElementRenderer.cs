@@ -52,7 +52,7 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
 
-        private void UpdateBackgroundColor()
+        protected virtual void UpdateBackgroundColor()
         {
             if (Element.BackgroundColor.IsDefault)
             {
