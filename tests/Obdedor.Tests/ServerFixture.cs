@@ -27,6 +27,9 @@ namespace Obdedor.Tests
 
         public ServerFixture()
         {
+            // DependencyService reads the loaded assemblies' [assembly: Dependency] once, so the head (PlatformMethods)
+            // is loaded first, as it is in the app's own process.
+            System.Reflection.Assembly.Load("Obdedor.Droid");
             Forms.Init(new Android.App.Application(_data), null);
             Application.Current = new Application();
 

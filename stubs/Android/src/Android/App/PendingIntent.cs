@@ -6,18 +6,17 @@ namespace Android.App
     public class PendingIntent : Java.Lang.Object
     {
         private readonly Context _context;
+        private readonly Intent _intent;
 
         private PendingIntent(Context context, Intent intent)
         {
             _context = context;
-            Intent = intent;
+            _intent = intent;
         }
-
-        public Intent Intent { get; }
 
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(context, intent);
 
-        public void Send() => _context.StartActivity(Intent);
+        public void Send() => _context.StartActivity(_intent);
     }
 
     [System.Flags]

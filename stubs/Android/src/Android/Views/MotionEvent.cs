@@ -3,15 +3,12 @@ namespace Android.Views
 {
     public class MotionEvent : Java.Lang.Object
     {
-        private float _x;
         private float _y;
 
         public MotionEventActions Action { get; private set; }
 
         public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState) =>
-            new MotionEvent { Action = action, _x = x, _y = y };
-
-        public float GetX() => _x;
+            new MotionEvent { Action = action, _y = y };
 
         public float GetY() => _y;
     }
