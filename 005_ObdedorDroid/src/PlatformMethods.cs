@@ -5,6 +5,8 @@ using Obdedor.Utils;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Dependency(typeof(Obdedor.Droid.PlatformMethods))]
+
 namespace Obdedor.Droid
 {
 	public class PlatformMethods : IPlatformMethods
@@ -21,7 +23,7 @@ namespace Obdedor.Droid
 		public void SetWebContentsDebuggingEnabled(bool enabled)
 		{
 			// Applies process-wide to every WebView, not just one instance.
-			WebView.SetWebContentsDebuggingEnabled(enabled);
+			Android.Webkit.WebView.SetWebContentsDebuggingEnabled(enabled);
 		}
 
 		public void InvokeDravavex()

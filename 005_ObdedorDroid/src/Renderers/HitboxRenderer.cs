@@ -7,6 +7,8 @@ using Obdedor.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Hitbox), typeof(Obdedor.Droid.Renderers.HitboxRenderer))]
+
 namespace Obdedor.Droid.Renderers
 {
     public class HitboxRenderer : ViewRenderer

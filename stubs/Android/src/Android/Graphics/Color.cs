@@ -1,7 +1,7 @@
 // Stand-in for Android.Graphics.Color: an ARGB colour.
 namespace Android.Graphics
 {
-    public struct Color
+    public partial struct Color
     {
         public Color(int r, int g, int b, int a)
         {
