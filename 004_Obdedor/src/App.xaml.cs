@@ -43,6 +43,8 @@ namespace Obdedor
             MessagingCenter.Subscribe<object, Page>(this, "NavigateTo", (sender, page) => _navigationPage.PushAsync(page));
             MessagingCenter.Subscribe<object>(this, "NavigateHome", sender => _navigationPage.PopToRootAsync());
             MessagingCenter.Subscribe<object>(this, "NavigatePrevious", sender => _navigationPage.PopAsync());
+            MessagingCenter.Subscribe<object, Evaluation>(this, "NavigateToEval", (sender, eval) => _navigationPage.PushAsync(new EvalPage(eval)));
+            MessagingCenter.Subscribe<object, Evaluation>(this, "NavigateToSummary", (sender, eval) => _navigationPage.PushAsync(new SummaryPage(eval)));
             MessagingCenter.Subscribe<object, PopupPage>(this, "ShowPopup", (sender, popup) => PopupNavigation.Instance.PushAsync(popup));
             MessagingCenter.Subscribe<object, Exception>(this, "DisplayException", (sender, exception) =>
                 PopupNavigation.Instance.PushAsync(new SimpleSingleButtonPopupPage
