@@ -65,7 +65,7 @@ namespace Obdedor
                 }));
             MessagingCenter.Subscribe<object>(this, "Logout", sender =>
             {
-                Settings.Token = null;
+                Settings.SessionToken = null;
                 MainPage = new LoginPage();
             });
             MessagingCenter.Subscribe<object>(this, "BarColorChange", sender =>
@@ -84,7 +84,7 @@ namespace Obdedor
         /// </summary>
         private async void ChangeMainPage()
         {
-            if (string.IsNullOrEmpty(Settings.Token))
+            if (string.IsNullOrEmpty(Settings.SessionToken))
             {
                 MainPage = new LoginPage();
                 return;
