@@ -46,6 +46,9 @@ namespace Obdedor
             MessagingCenter.Subscribe<object, Evaluation>(this, "NavigateToEval", (sender, eval) => _navigationPage.PushAsync(new EvalPage(eval)));
             MessagingCenter.Subscribe<object, Evaluation>(this, "NavigateToSummary", (sender, eval) => _navigationPage.PushAsync(new SummaryPage(eval)));
             MessagingCenter.Subscribe<object, PopupPage>(this, "ShowPopup", (sender, popup) => PopupNavigation.Instance.PushAsync(popup));
+            // A main driver's popup is in its colour; a subdriver's is plain.
+            MessagingCenter.Subscribe<object, Driver>(this, "DriverPopup", (sender, driver) =>
+                PopupNavigation.Instance.PushAsync(Drivers.List.Contains(driver) ? (PopupPage)new ColorDriverInfoPopupPage(driver) : new DriverInfoPopupPage(driver)));
             MessagingCenter.Subscribe<object, Exception>(this, "DisplayException", (sender, exception) =>
                 PopupNavigation.Instance.PushAsync(new SimpleSingleButtonPopupPage
                 {
