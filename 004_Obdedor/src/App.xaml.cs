@@ -108,7 +108,7 @@ namespace Obdedor
 
             _navigationPage = new NavigationPage(new HomePage());
             TooltipService.Initialize(_navigationPage.Navigation);
-            MainPage = _navigationPage;
+            MainPage = new FlyoutPage { Flyout = new Pages.Menu.MenuPage(), Detail = _navigationPage };
         }
     }
 }
