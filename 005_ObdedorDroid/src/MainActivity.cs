@@ -26,8 +26,7 @@ namespace Obdedor.Droid
             base.OnCreate(bundle);
             Instance = this;
             Xamarin.Forms.Forms.Init(this, bundle);
-            // A plain page stands in for the shared app until Obdedor.App compiles.
-            LoadApplication(new Xamarin.Forms.Application { MainPage = new Xamarin.Forms.ContentPage { Title = "Obdedor" } });
+            LoadApplication(new App());
         }
 
         public void SetStatusBarColor(Android.Graphics.Color color)

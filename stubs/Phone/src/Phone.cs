@@ -126,6 +126,8 @@ namespace Handset
             {
                 Thread.Sleep(10);
             }
+            // The app's process ends with it: none of its pages answers messages any more.
+            typeof(MessagingCenter).GetMethod("ClearSubscribers", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
         }
 
         private T OnMain<T>(Func<T> func)
