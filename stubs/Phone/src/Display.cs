@@ -51,9 +51,14 @@ namespace Handset
             {
                 text.AppendLine("status bar " + activity.Window.StatusBarColor);
             }
-            if (page.ToolbarItems.Count > 0)
+            var items = page.ToolbarItems.Select(i => "[" + i.Text + (i.IsEnabled ? "" : " disabled") + "]").ToList();
+            if (Drawer(page) != null)
             {
-                text.AppendLine("toolbar: " + string.Join(" ", page.ToolbarItems.Select(i => "[" + i.Text + (i.IsEnabled ? "" : " disabled") + "]")));
+                items.Insert(0, "[" + Drawer(page).Flyout.Title + "]");
+            }
+            if (items.Count > 0)
+            {
+                text.AppendLine("toolbar: " + string.Join(" ", items));
             }
             foreach (var child in Children(page))
             {
@@ -86,6 +91,13 @@ namespace Handset
                 ?? Visible(application.NavigationProxy.ModalStack.LastOrDefault() ?? application.MainPage);
         }
 
+        /// <summary>
+        /// The menu drawer whose toggle the bar shows: over the menu itself and over the root page of
+        /// its detail (a pushed page shows Back instead).
+        /// </summary>
+        private static FlyoutPage Drawer(Page page) =>
+            page.Parent as FlyoutPage ?? (page.Parent is NavigationPage navigation && navigation.RootPage == page ? navigation.Parent as FlyoutPage : null);
+
         private static Page Visible(Page page)
         {
             switch (page)
@@ -109,6 +121,15 @@ namespace Handset
         {
             foreach (var element in Descendants(page).OfType<VisualElement>())
             {
+                if (element is ScrollView scroll && !element.IsPlatformEnabled)
+                {
+                    // As the native scroll view does: it scrolls at once and says it is done.
+                    ((IScrollViewController)scroll).ScrollToRequested += (s, e) =>
+                    {
+                        ((IScrollViewController)scroll).SetScrolledPosition(e.ScrollX, e.ScrollY);
+                        ((IScrollViewController)scroll).SendScrollFinished();
+                    };
+                }
                 element.IsPlatformEnabled = true;
             }
             page.Layout(new Rectangle(0, 0, Forms.ScreenWidth, Forms.ScreenHeight));
@@ -236,6 +257,10 @@ namespace Handset
                     return cell.Text;
                 case ToolbarItem item:
                     return item.Text;
+                case FlyoutPage drawer:
+                    return drawer.Flyout.Title;
+                case WebView web:
+                    return (web.Source as UrlWebViewSource)?.Url;
                 default:
                     return null;
             }
@@ -261,7 +286,8 @@ namespace Handset
         public static List<Element> Shown(ActivityThread thread)
         {
             var page = thread.TopActivity is Xamarin.Forms.Platform.Android.FormsAppCompatActivity ? TopPage() : null;
-            return page == null ? new List<Element>() : page.ToolbarItems.Cast<Element>().Concat(Children(page).SelectMany(Shown)).ToList();
+            return page == null ? new List<Element>() : new[] { Drawer(page) }.Where(d => d != null).Cast<Element>()
+                .Concat(page.ToolbarItems).Concat(Children(page).SelectMany(Shown)).ToList();
         }
 
         /// <summary>
@@ -278,6 +304,9 @@ namespace Handset
             {
                 case ToolbarItem item:
                     ((IMenuItemController)item).Activate();
+                    return null;
+                case FlyoutPage drawer:
+                    drawer.IsPresented = !drawer.IsPresented;
                     return null;
                 case View view when Natives.Tap(view):
                     return null;

@@ -30,7 +30,7 @@ namespace Xamarin.Forms
         public static void Init(Context activity, Bundle bundle)
         {
             var filesDir = ((Android.App.Application)activity.ApplicationContext).FilesDir;
-            Device.PlatformServices = new PlatformServices();
+            Device.PlatformServices = new PlatformServices(filesDir);
             Device.Info = new PhoneInfo();
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
@@ -85,6 +85,12 @@ namespace Xamarin.Forms
         private sealed class PlatformServices : IPlatformServices
         {
             private static readonly HttpClient Client = new HttpClient();
+            private readonly string _filesDir;
+
+            public PlatformServices(string filesDir)
+            {
+                _filesDir = filesDir;
+            }
 
             public bool IsInvokeRequired => !Looper.MainLooper.IsCurrentThread;
 
@@ -123,8 +129,8 @@ namespace Xamarin.Forms
 
             public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Client.GetStreamAsync(uri, cancellationToken);
 
-            // Only UriImageSource's cache asks for it, and the app shows no image from an address.
-            public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+            // UriImageSource keeps the images it loads from an address here.
+            public IIsolatedStorageFile GetUserStoreForApplication() => new IsolatedStore(_filesDir);
 
             public void OpenUriAction(Uri uri) => Android.App.ActivityThread.Current.Browser = uri;
 
@@ -187,6 +193,33 @@ namespace Xamarin.Forms
         private sealed class SystemResourcesProvider : ISystemResourcesProvider
         {
             public IResourceDictionary GetSystemResources() => new ResourceDictionary();
+        }
+
+        /// <summary>
+        /// The app's own storage: paths below its files folder.
+        /// </summary>
+        private sealed class IsolatedStore : IIsolatedStorageFile
+        {
+            private readonly string _root;
+
+            public IsolatedStore(string root)
+            {
+                _root = root;
+            }
+
+            public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Path.Combine(_root, path)));
+
+            public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Path.Combine(_root, path)));
+
+            public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Path.Combine(_root, path)));
+
+            public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(new DateTimeOffset(File.GetLastWriteTimeUtc(Path.Combine(_root, path))));
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) =>
+                Task.FromResult<Stream>(new FileStream(Path.Combine(_root, path), mode, access));
+
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) =>
+                Task.FromResult<Stream>(new FileStream(Path.Combine(_root, path), mode, access, share));
         }
 
         /// <summary>
