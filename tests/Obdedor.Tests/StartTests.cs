@@ -28,7 +28,7 @@ namespace Obdedor.Tests
         {
             using (var phone = new Phone(_server.Url, _data))
             {
-                Assert.StartsWith("page ContentPage", phone.Screen());
+                Assert.StartsWith("page LoginPage", phone.Screen());
             }
         }
 
