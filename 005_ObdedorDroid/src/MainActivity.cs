@@ -26,6 +26,7 @@ namespace Obdedor.Droid
             base.OnCreate(bundle);
             Instance = this;
             Xamarin.Forms.Forms.Init(this, bundle);
+            StartService(new Android.Content.Intent(this, typeof(RegistrationIntentService)));
             LoadApplication(new App());
         }
 

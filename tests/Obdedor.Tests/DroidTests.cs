@@ -8,6 +8,9 @@ using Handset;
 using Obdedor.Api;
 using Obdedor.Droid;
 using Obdedor.Pages;
+using Obdedor.Models;
+using Obdedor.Pages.DriverSetup;
+using Obdedor.Pages.Eval;
 using Obdedor.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -94,7 +97,7 @@ namespace Obdedor.Tests
             Assert.Contains("\"a\" CircularStd-Bold ", Drawn(On(() => label.FontAttributes = FontAttributes.Bold), "plain"));
         }
 
-        [Fact(Skip = "Waits for App.xaml.cs in compile: its resources, App.Api")]
+        [Fact]
         public void ButtonsGetTheBarChartInTheirColourAndRectangularOnesTurnGreyWhileDisabled()
         {
             var rectangular = new RectangularButton { StyleId = "go", Text = "Go", BackgroundColor = Color.Blue, TextColor = Color.Yellow };
@@ -106,7 +109,7 @@ namespace Obdedor.Tests
             Assert.Contains("fill #FF0000FF; text \"Go\" CircularStd-Book 16 #FFFFFF00", Drawn(On(() => rectangular.IsEnabled = true), "go"));
         }
 
-        [Fact(Skip = "Waits for App.xaml.cs in compile: its resources, App.Api")]
+        [Fact]
         public void RectangularEntryGetsItsUnderlineAndGreenText()
         {
             var drawn = Drawn(Show(new RectangularEntry { StyleId = "mail", Text = "x" }), "mail");
@@ -164,19 +167,21 @@ namespace Obdedor.Tests
         }
 
         [Fact]
-        public void HitboxTurnsATouchIntoAMovement()
+        public void HitboxTurnsATouchIntoTheSlidersRating()
         {
-            var hitbox = new Hitbox { StyleId = "hit", HeightRequest = 300 };
-            double moved = 0;
-            hitbox.Movement += (sender, y) => moved = y;
-            Show(hitbox);
+            var page = new EvalPage(new Evaluation { date = DateTime.Today });
+            On(() => Application.Current.MainPage = page);
+            double Rating() => (double)page.BindingContext.GetType().GetProperty("ExactRating").GetValue(page.BindingContext);
+            // The page's first-visit tooltips close first.
+            _phone.Do("back");
 
-            _phone.Do("touch hit 120");
-
-            Assert.Equal(120, moved, 3);
+            _phone.Do("touch Hitbox 0");
+            Assert.Equal(10, Rating());
+            _phone.Do("touch Hitbox 1000");
+            Assert.Equal(1, Rating());
         }
 
-        [Fact(Skip = "Waits for App.xaml.cs in compile: its resources, App.Api")]
+        [Fact]
         public void APushShowsItsNotificationAcknowledgesAPositiveIdAndATapOpensTheApp()
         {
             SignInAndRestart();
@@ -190,7 +195,7 @@ namespace Obdedor.Tests
             Assert.Equal(7, MainActivity.Instance.Intent.Extras.GetInt("FromNotificationId"));
         }
 
-        [Fact(Skip = "Waits for App.xaml.cs in compile: its resources, App.Api")]
+        [Fact]
         public void RegistrationSendsTheTokenSubscribesAndRunsAgainOnARefresh()
         {
             SignInAndRestart();
@@ -204,13 +209,15 @@ namespace Obdedor.Tests
             _server.WaitForOutput("GCM token of anna@acme.test: " + InstanceID.GetInstance(app).GetToken("", GoogleCloudMessaging.InstanceIdScope, null));
         }
 
-        [Fact(Skip = "Waits for App.xaml.cs in compile, and for the platform to send pages their Appearing")]
+        [Fact]
         public void TheStatusBarFollowsThePage()
         {
             SignInAndRestart();
-            var home = (ObdedorPage)((NavigationPage)Application.Current.MainPage).CurrentPage;
-
+            var home = (ObdedorPage)((NavigationPage)((FlyoutPage)Application.Current.MainPage).Detail).CurrentPage;
             Assert.Contains("status bar " + Android(home.BarColor), _phone.Screen());
+
+            Assert.Contains("status bar " + Android("DarkBlue"), On(() => MessagingCenter.Send<object, Page>(this, "NavigateTo", new DriverSetupPage())));
+            Assert.Contains("status bar " + Android(home.BarColor), On(() => MessagingCenter.Send<object>(this, "NavigatePrevious")));
         }
     }
 }

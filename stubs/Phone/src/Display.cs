@@ -82,8 +82,26 @@ namespace Handset
             {
                 Attach(page);
             }
-            return PopupNavigation.Instance.PopupStack.LastOrDefault()
-                ?? Visible(application.NavigationProxy.ModalStack.LastOrDefault() ?? application.MainPage);
+            var shown = Visible(application.NavigationProxy.ModalStack.LastOrDefault() ?? application.MainPage);
+            Appear(shown);
+            return PopupNavigation.Instance.PopupStack.LastOrDefault() ?? shown;
+        }
+
+        private static Page _appeared;
+
+        /// <summary>
+        /// As the platform does, tells the page that comes into view that it appears and the one it
+        /// replaces that it disappears (popups come and go over a page without that).
+        /// </summary>
+        private static void Appear(Page page)
+        {
+            if (page == _appeared)
+            {
+                return;
+            }
+            (_appeared as IPageController)?.SendDisappearing();
+            _appeared = page;
+            ((IPageController)page).SendAppearing();
         }
 
         private static Page Visible(Page page)
@@ -109,6 +127,18 @@ namespace Handset
         {
             foreach (var element in Descendants(page).OfType<VisualElement>())
             {
+                if (!element.IsPlatformEnabled && element is ScrollView scroll)
+                {
+                    // A scroll request is carried out at once, and its task ends.
+                    ((IScrollViewController)scroll).ScrollToRequested += (sender, e) =>
+                    {
+                        var to = e.Mode == ScrollToMode.Element
+                            ? ((IScrollViewController)scroll).GetScrollPositionForElement((VisualElement)e.Element, e.Position)
+                            : new Point(e.ScrollX, e.ScrollY);
+                        ((IScrollViewController)scroll).SetScrolledPosition(to.X, to.Y);
+                        ((IScrollViewController)scroll).SendScrollFinished();
+                    };
+                }
                 element.IsPlatformEnabled = true;
             }
             page.Layout(new Rectangle(0, 0, Forms.ScreenWidth, Forms.ScreenHeight));
