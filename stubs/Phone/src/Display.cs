@@ -87,8 +87,26 @@ namespace Handset
             {
                 Attach(page);
             }
-            return PopupNavigation.Instance.PopupStack.LastOrDefault()
-                ?? Visible(application.NavigationProxy.ModalStack.LastOrDefault() ?? application.MainPage);
+            var shown = Visible(application.NavigationProxy.ModalStack.LastOrDefault() ?? application.MainPage);
+            Appear(shown);
+            return PopupNavigation.Instance.PopupStack.LastOrDefault() ?? shown;
+        }
+
+        private static Page _appeared;
+
+        /// <summary>
+        /// As the platform does, tells the page that comes into view that it appears and the one it
+        /// replaces that it disappears (popups come and go over a page without that).
+        /// </summary>
+        private static void Appear(Page page)
+        {
+            if (page == _appeared)
+            {
+                return;
+            }
+            (_appeared as IPageController)?.SendDisappearing();
+            _appeared = page;
+            ((IPageController)page).SendAppearing();
         }
 
         /// <summary>
@@ -121,12 +139,15 @@ namespace Handset
         {
             foreach (var element in Descendants(page).OfType<VisualElement>())
             {
-                if (element is ScrollView scroll && !element.IsPlatformEnabled)
+                if (!element.IsPlatformEnabled && element is ScrollView scroll)
                 {
-                    // As the native scroll view does: it scrolls at once and says it is done.
-                    ((IScrollViewController)scroll).ScrollToRequested += (s, e) =>
+                    // A scroll request is carried out at once, and its task ends.
+                    ((IScrollViewController)scroll).ScrollToRequested += (sender, e) =>
                     {
-                        ((IScrollViewController)scroll).SetScrolledPosition(e.ScrollX, e.ScrollY);
+                        var to = e.Mode == ScrollToMode.Element
+                            ? ((IScrollViewController)scroll).GetScrollPositionForElement((VisualElement)e.Element, e.Position)
+                            : new Point(e.ScrollX, e.ScrollY);
+                        ((IScrollViewController)scroll).SetScrolledPosition(to.X, to.Y);
                         ((IScrollViewController)scroll).SendScrollFinished();
                     };
                 }
