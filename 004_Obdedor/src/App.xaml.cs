@@ -60,7 +60,10 @@ namespace Obdedor
                 PopupNavigation.Instance.PushAsync(new SimpleDoubleButtonPopupPage
                 {
                     PopupTitle = reminder.Item1.date.ToString("D"),
-                    PopupBody = AppResources.EvalSliderDescriptionToday,
+                    // The reminder is for the latest open day, which need not be today.
+                    PopupBody = reminder.Item1.date.Date == DateTime.Today
+                        ? AppResources.EvalSliderDescriptionToday
+                        : string.Format(AppResources.EvalSliderDescriptionOtherDayTemplate, reminder.Item1.date.ToString("dddd")),
                     LeftActionText = AppResources.NoCapitalized,
                     RightActionText = AppResources.YesCapitalized,
                     RightActionColor = (Color)Resources["Green"],

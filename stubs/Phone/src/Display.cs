@@ -102,17 +102,58 @@ namespace Handset
         }
 
         /// <summary>
-        /// Gives each element of the page its platform and lays the page out at the phone's size.
-        /// (Each shown element's Android renderer is made as it is printed, see Natives.)
+        /// The pages on the window, containers first, as their renderers attach them: the top modal
+        /// page, else the main page; of a flyout page its flyout and detail, of a navigation page its
+        /// current page. (Popups appear as they are pushed.)
         /// </summary>
-        private static void Attach(Page page)
+        public static List<Page> Attached(ActivityThread thread)
+        {
+            var application = Xamarin.Forms.Application.Current;
+            var root = thread.TopActivity is Xamarin.Forms.Platform.Android.FormsAppCompatActivity && application != null
+                ? application.NavigationProxy.ModalStack.LastOrDefault() ?? application.MainPage
+                : null;
+            return root == null ? new List<Page>() : Attached(root).ToList();
+        }
+
+        private static IEnumerable<Page> Attached(Page page)
+        {
+            var inner = page is FlyoutPage flyout ? new[] { flyout.Flyout, flyout.Detail }
+                : page is NavigationPage navigation ? new[] { navigation.CurrentPage }
+                : page is MultiPage<Page> multi ? new[] { multi.CurrentPage }
+                : new Page[0];
+            return new[] { page }.Concat(inner.Where(p => p != null).SelectMany(Attached));
+        }
+
+        /// <summary>
+        /// Gives each element of the page its platform and lays the page out at the phone's size, as
+        /// the renderers do: a flyout page's drawer gives its flyout and detail the whole screen, and a
+        /// scroll view scrolls where it is asked to. (Each shown element's Android renderer is made as
+        /// it is printed, see Natives.)
+        /// </summary>
+        public static void Attach(Page page)
         {
             foreach (var element in Descendants(page).OfType<VisualElement>())
             {
                 element.IsPlatformEnabled = true;
+                if (element is IFlyoutPageController flyout)
+                {
+                    flyout.FlyoutBounds = flyout.DetailBounds = new Rectangle(0, 0, Forms.ScreenWidth, Forms.ScreenHeight);
+                }
+                if (element is IScrollViewController scroll)
+                {
+                    scroll.ScrollToRequested -= ScrollTo;
+                    scroll.ScrollToRequested += ScrollTo;
+                }
             }
             page.Layout(new Rectangle(0, 0, Forms.ScreenWidth, Forms.ScreenHeight));
             page.ForceLayout();
+        }
+
+        private static void ScrollTo(object sender, ScrollToRequestedEventArgs e)
+        {
+            var scroll = (IScrollViewController)sender;
+            scroll.SetScrolledPosition(e.ScrollX, e.ScrollY);
+            scroll.SendScrollFinished();
         }
 
         private static IEnumerable<Element> Descendants(Element element) =>

@@ -23,6 +23,7 @@ namespace Handset
     {
         private readonly ActivityThread _thread;
         private readonly Dictionary<string, Func<string[], string>> _commands;
+        private List<Page> _attached = new List<Page>();
         private bool _off;
 
         /// <summary>
@@ -173,7 +174,43 @@ namespace Handset
                 Thread.Sleep(10);
                 var looper = _thread.Looper;
                 quiet = looper.IsQueueEmpty && (looper.IsIdle || _thread.Dialogs.Count > 0) ? quiet + 1 : 0;
+                if (looper.IsQueueEmpty && looper == Android.OS.Looper.MainLooper && OnMain(ShowPages))
+                {
+                    quiet = 0;
+                }
             }
+        }
+
+        /// <summary>
+        /// What the next frame does on a device: pages that came onto the window are laid out and
+        /// appear, those that left it disappear. True when any did.
+        /// </summary>
+        private bool ShowPages()
+        {
+            var attached = Display.Attached(_thread);
+            var gone = _attached.Except(attached).Reverse().ToList();
+            var come = attached.Except(_attached).ToList();
+            _attached = attached;
+            try
+            {
+                foreach (var page in gone)
+                {
+                    ((IPageController)page).SendDisappearing();
+                }
+                if (come.Count > 0)
+                {
+                    Display.Attach(attached[0]);
+                }
+                foreach (var page in come)
+                {
+                    ((IPageController)page).SendAppearing();
+                }
+            }
+            catch (Exception e)
+            {
+                _thread.Looper.Crash = e;
+            }
+            return gone.Count + come.Count > 0;
         }
 
         private Element Find(string[] words, int count, out string note)
