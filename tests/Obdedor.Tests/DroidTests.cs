@@ -7,8 +7,8 @@ using Android.Gms.Iid;
 using Handset;
 using Obdedor.Api;
 using Obdedor.Droid;
-using Obdedor.Pages;
 using Obdedor.Models;
+using Obdedor.Pages;
 using Obdedor.Pages.DriverSetup;
 using Obdedor.Pages.Eval;
 using Obdedor.Views;
@@ -81,7 +81,7 @@ namespace Obdedor.Tests
             _phone = new Phone(null, _data);
         }
 
-        private static string Android(string resource) => ((Color)Application.Current.Resources[resource]).ToAndroid().ToString();
+        private static string AndroidColor(string resource) => ((Color)Application.Current.Resources[resource]).ToAndroid().ToString();
 
         [Fact]
         public void LabelsGetTheFaceOfTheirAttributesAndWideKerningItsUnderlineAndSpacing()
@@ -105,7 +105,7 @@ namespace Obdedor.Tests
 
             Assert.Matches("^android: rect 0,0,\\d+,\\d+ fill #FFFF0000; text \"Bar\" CircularStd-Bold", Drawn(screen, "bar"));
             Assert.Contains("fill #FF0000FF; text \"Go\" CircularStd-Book 16 #FFFFFF00 centred spacing 0.3", Drawn(screen, "go"));
-            Assert.Contains($"fill {Android("Gray")}; text \"Go\" CircularStd-Book 16 #FFFFFFFF", Drawn(On(() => rectangular.IsEnabled = false), "go"));
+            Assert.Contains($"fill {AndroidColor("Gray")}; text \"Go\" CircularStd-Book 16 #FFFFFFFF", Drawn(On(() => rectangular.IsEnabled = false), "go"));
             Assert.Contains("fill #FF0000FF; text \"Go\" CircularStd-Book 16 #FFFFFF00", Drawn(On(() => rectangular.IsEnabled = true), "go"));
         }
 
@@ -114,7 +114,7 @@ namespace Obdedor.Tests
         {
             var drawn = Drawn(Show(new RectangularEntry { StyleId = "mail", Text = "x" }), "mail");
 
-            Assert.Matches($"^android: shadow 5; rect 0,0,(\\d+),(\\d+) fill #FFFFFFFF; rect 0,\\d+,\\1,\\2 fill #FF2E9E6B; rect .* text \"x\" CircularStd-Bold 16 {Android("Green")}", drawn);
+            Assert.Matches($"^android: shadow 5; rect 0,0,(\\d+),(\\d+) fill #FFFFFFFF; rect 0,\\d+,\\1,\\2 fill #FF2BB673; rect .* text \"x\" CircularStd-Bold 16 {AndroidColor("Green")}", drawn);
         }
 
         [Fact]
@@ -214,10 +214,10 @@ namespace Obdedor.Tests
         {
             SignInAndRestart();
             var home = (ObdedorPage)((NavigationPage)((FlyoutPage)Application.Current.MainPage).Detail).CurrentPage;
-            Assert.Contains("status bar " + Android(home.BarColor), _phone.Screen());
+            Assert.Contains("status bar " + AndroidColor(home.BarColor), _phone.Screen());
 
-            Assert.Contains("status bar " + Android("DarkBlue"), On(() => MessagingCenter.Send<object, Page>(this, "NavigateTo", new DriverSetupPage())));
-            Assert.Contains("status bar " + Android(home.BarColor), On(() => MessagingCenter.Send<object>(this, "NavigatePrevious")));
+            Assert.Contains("status bar " + AndroidColor("DarkBlue"), On(() => MessagingCenter.Send<object, Page>(this, "NavigateTo", new DriverSetupPage())));
+            Assert.Contains("status bar " + AndroidColor(home.BarColor), On(() => MessagingCenter.Send<object>(this, "NavigatePrevious")));
         }
     }
 }
