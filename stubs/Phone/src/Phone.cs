@@ -106,9 +106,6 @@ namespace Handset
                 _thread.Looper.Crash = e;
             }
             WaitIdle();
-            // The page now in front appears (as the screen is drawn), which may start its own work.
-            OnMain(() => Display.Shown(_thread));
-            WaitIdle();
             return note == null ? Screen() : note + "\n" + Screen();
         }
 
