@@ -37,6 +37,7 @@ namespace Obdedor
         {
             InitializeComponent();
             Api = new ObdedorApi();
+            DependencyService.Get<IPlatformMethods>().SetWebContentsDebuggingEnabled(Setup.Debug);
             MainPage = new LoadingPage();
 
             MessagingCenter.Subscribe<object>(this, "MainPageChange", sender => ChangeMainPage());
@@ -83,6 +84,10 @@ namespace Obdedor
 
             ChangeMainPage();
         }
+
+        protected override void OnStart() => DependencyService.Get<IPlatformMethods>().ResetBadge();
+
+        protected override void OnResume() => DependencyService.Get<IPlatformMethods>().ResetBadge();
 
         /// <summary>
         /// Without a session the login; a user without a driver ranking goes through the

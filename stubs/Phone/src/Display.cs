@@ -82,26 +82,8 @@ namespace Handset
             {
                 Attach(page);
             }
-            var shown = Visible(application.NavigationProxy.ModalStack.LastOrDefault() ?? application.MainPage);
-            Appear(shown);
-            return PopupNavigation.Instance.PopupStack.LastOrDefault() ?? shown;
-        }
-
-        private static Page _appeared;
-
-        /// <summary>
-        /// As the platform does, tells the page that comes into view that it appears and the one it
-        /// replaces that it disappears (popups come and go over a page without that).
-        /// </summary>
-        private static void Appear(Page page)
-        {
-            if (page == _appeared)
-            {
-                return;
-            }
-            (_appeared as IPageController)?.SendDisappearing();
-            _appeared = page;
-            ((IPageController)page).SendAppearing();
+            return PopupNavigation.Instance.PopupStack.LastOrDefault()
+                ?? Visible(application.NavigationProxy.ModalStack.LastOrDefault() ?? application.MainPage);
         }
 
         private static Page Visible(Page page)
@@ -169,21 +151,9 @@ namespace Handset
                 {
                     flyout.FlyoutBounds = flyout.DetailBounds = new Rectangle(0, 0, Forms.ScreenWidth, Forms.ScreenHeight);
                 }
-                if (element is IScrollViewController scroll)
-                {
-                    scroll.ScrollToRequested -= ScrollTo;
-                    scroll.ScrollToRequested += ScrollTo;
-                }
             }
             page.Layout(new Rectangle(0, 0, Forms.ScreenWidth, Forms.ScreenHeight));
             page.ForceLayout();
-        }
-
-        private static void ScrollTo(object sender, ScrollToRequestedEventArgs e)
-        {
-            var scroll = (IScrollViewController)sender;
-            scroll.SetScrolledPosition(e.ScrollX, e.ScrollY);
-            scroll.SendScrollFinished();
         }
 
         private static IEnumerable<Element> Descendants(Element element) =>

@@ -105,11 +105,21 @@ namespace Handset
                 // The app threw while handling the user's action; on a device it would close.
                 _thread.Looper.Crash = e;
             }
-            WaitIdle();
             return note == null ? Screen() : note + "\n" + Screen();
         }
 
-        public string Screen() => _off ? "(off)" : OnMain(() => Display.Show(_thread));
+        /// <summary>
+        /// What the user sees once the app has settled.
+        /// </summary>
+        public string Screen()
+        {
+            if (_off)
+            {
+                return "(off)";
+            }
+            WaitIdle();
+            return OnMain(() => Display.Show(_thread));
+        }
 
         /// <summary>
         /// The user leaves the app: it goes to sleep (saving its settings) and its main thread ends.
