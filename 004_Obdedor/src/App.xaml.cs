@@ -6,6 +6,7 @@ using Obdedor.Models;
 using Obdedor.Pages;
 using Obdedor.Pages.Dialogs;
 using Obdedor.Pages.DriverSetup;
+using Obdedor.Pages.Eval;
 using Obdedor.Pages.Home;
 using Obdedor.Pages.Loading;
 using Obdedor.Pages.Login;
@@ -36,12 +37,15 @@ namespace Obdedor
         {
             InitializeComponent();
             Api = new ObdedorApi();
+            DependencyService.Get<IPlatformMethods>().SetWebContentsDebuggingEnabled(Setup.Debug);
             MainPage = new LoadingPage();
 
             MessagingCenter.Subscribe<object>(this, "MainPageChange", sender => ChangeMainPage());
             MessagingCenter.Subscribe<object, Page>(this, "NavigateTo", (sender, page) => _navigationPage.PushAsync(page));
             MessagingCenter.Subscribe<object>(this, "NavigateHome", sender => _navigationPage.PopToRootAsync());
             MessagingCenter.Subscribe<object>(this, "NavigatePrevious", sender => _navigationPage.PopAsync());
+            MessagingCenter.Subscribe<object, Evaluation>(this, "NavigateToEval", (sender, eval) => _navigationPage.PushAsync(new EvalPage(eval)));
+            MessagingCenter.Subscribe<object, Evaluation>(this, "NavigateToSummary", (sender, eval) => _navigationPage.PushAsync(new SummaryPage(eval)));
             MessagingCenter.Subscribe<object, PopupPage>(this, "ShowPopup", (sender, popup) => PopupNavigation.Instance.PushAsync(popup));
             // A main driver's popup is in its colour; a subdriver's is plain.
             MessagingCenter.Subscribe<object, Driver>(this, "DriverPopup", (sender, driver) =>
@@ -57,7 +61,10 @@ namespace Obdedor
                 PopupNavigation.Instance.PushAsync(new SimpleDoubleButtonPopupPage
                 {
                     PopupTitle = reminder.Item1.date.ToString("D"),
-                    PopupBody = AppResources.EvalSliderDescriptionToday,
+                    // The reminder is for the latest open day, which need not be today.
+                    PopupBody = reminder.Item1.date.Date == DateTime.Today
+                        ? AppResources.EvalSliderDescriptionToday
+                        : string.Format(AppResources.EvalSliderDescriptionOtherDayTemplate, reminder.Item1.date.ToString("dddd")),
                     LeftActionText = AppResources.NoCapitalized,
                     RightActionText = AppResources.YesCapitalized,
                     RightActionColor = (Color)Resources["Green"],
@@ -77,6 +84,10 @@ namespace Obdedor
 
             ChangeMainPage();
         }
+
+        protected override void OnStart() => DependencyService.Get<IPlatformMethods>().ResetBadge();
+
+        protected override void OnResume() => DependencyService.Get<IPlatformMethods>().ResetBadge();
 
         /// <summary>
         /// Without a session the login; a user without a driver ranking goes through the
@@ -110,7 +121,7 @@ namespace Obdedor
 
             _navigationPage = new NavigationPage(new HomePage());
             TooltipService.Initialize(_navigationPage.Navigation);
-            MainPage = _navigationPage;
+            MainPage = new FlyoutPage { Flyout = new Pages.Menu.MenuPage(), Detail = _navigationPage };
         }
     }
 }

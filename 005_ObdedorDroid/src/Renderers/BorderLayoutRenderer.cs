@@ -5,6 +5,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Android.Content.PM;
 
+[assembly: ExportRenderer(typeof(BorderLayout), typeof(Obdedor.Droid.Renderers.BorderLayoutRenderer))]
+
 namespace Obdedor.Droid.Renderers
 {
     public class BorderLayoutRenderer : VisualElementRenderer<BorderLayout>

@@ -23,6 +23,10 @@ namespace Handset
                 text.AppendLine("crash: " + thread.Looper.Crash.GetType().Name + ": " + thread.Looper.Crash.Message);
                 thread.Looper.Crash = null;
             }
+            foreach (var notification in Natives.StatusBar())
+            {
+                text.AppendLine(notification);
+            }
             if (thread.Browser != null)
             {
                 return text.Append("browser: " + thread.Browser).ToString();
@@ -47,9 +51,14 @@ namespace Handset
             {
                 text.AppendLine("status bar " + activity.Window.StatusBarColor);
             }
-            if (page.ToolbarItems.Count > 0)
+            var items = page.ToolbarItems.Select(i => "[" + i.Text + (i.IsEnabled ? "" : " disabled") + "]").ToList();
+            if (Drawer(page) != null)
             {
-                text.AppendLine("toolbar: " + string.Join(" ", page.ToolbarItems.Select(i => "[" + i.Text + (i.IsEnabled ? "" : " disabled") + "]")));
+                items.Insert(0, "[" + Drawer(page).Flyout.Title + "]");
+            }
+            if (items.Count > 0)
+            {
+                text.AppendLine("toolbar: " + string.Join(" ", items));
             }
             foreach (var child in Children(page))
             {
@@ -82,6 +91,13 @@ namespace Handset
                 ?? Visible(application.NavigationProxy.ModalStack.LastOrDefault() ?? application.MainPage);
         }
 
+        /// <summary>
+        /// The menu drawer whose toggle the bar shows: over the menu itself and over the root page of
+        /// its detail (a pushed page shows Back instead).
+        /// </summary>
+        private static FlyoutPage Drawer(Page page) =>
+            page.Parent as FlyoutPage ?? (page.Parent is NavigationPage navigation && navigation.RootPage == page ? navigation.Parent as FlyoutPage : null);
+
         private static Page Visible(Page page)
         {
             switch (page)
@@ -98,14 +114,55 @@ namespace Handset
         }
 
         /// <summary>
-        /// Gives each element of the page its platform and lays the page out at the phone's size.
-        /// This is where each element's Android renderer will be made, through the Registrar.
+        /// The pages on the window, containers first, as their renderers attach them: the top modal
+        /// page, else the main page; of a flyout page its flyout and detail, of a navigation page its
+        /// current page. (Popups appear as they are pushed.)
         /// </summary>
-        private static void Attach(Page page)
+        public static List<Page> Attached(ActivityThread thread)
+        {
+            var application = Xamarin.Forms.Application.Current;
+            var root = thread.TopActivity is Xamarin.Forms.Platform.Android.FormsAppCompatActivity && application != null
+                ? application.NavigationProxy.ModalStack.LastOrDefault() ?? application.MainPage
+                : null;
+            return root == null ? new List<Page>() : Attached(root).ToList();
+        }
+
+        private static IEnumerable<Page> Attached(Page page)
+        {
+            var inner = page is FlyoutPage flyout ? new[] { flyout.Flyout, flyout.Detail }
+                : page is NavigationPage navigation ? new[] { navigation.CurrentPage }
+                : page is MultiPage<Page> multi ? new[] { multi.CurrentPage }
+                : new Page[0];
+            return new[] { page }.Concat(inner.Where(p => p != null).SelectMany(Attached));
+        }
+
+        /// <summary>
+        /// Gives each element of the page its platform and lays the page out at the phone's size, as
+        /// the renderers do: a flyout page's drawer gives its flyout and detail the whole screen, and a
+        /// scroll view scrolls where it is asked to. (Each shown element's Android renderer is made as
+        /// it is printed, see Natives.)
+        /// </summary>
+        public static void Attach(Page page)
         {
             foreach (var element in Descendants(page).OfType<VisualElement>())
             {
+                if (!element.IsPlatformEnabled && element is ScrollView scroll)
+                {
+                    // A scroll request is carried out at once, and its task ends.
+                    ((IScrollViewController)scroll).ScrollToRequested += (sender, e) =>
+                    {
+                        var to = e.Mode == ScrollToMode.Element
+                            ? ((IScrollViewController)scroll).GetScrollPositionForElement((VisualElement)e.Element, e.Position)
+                            : new Point(e.ScrollX, e.ScrollY);
+                        ((IScrollViewController)scroll).SetScrolledPosition(to.X, to.Y);
+                        ((IScrollViewController)scroll).SendScrollFinished();
+                    };
+                }
                 element.IsPlatformEnabled = true;
+                if (element is IFlyoutPageController flyout)
+                {
+                    flyout.FlyoutBounds = flyout.DetailBounds = new Rectangle(0, 0, Forms.ScreenWidth, Forms.ScreenHeight);
+                }
             }
             page.Layout(new Rectangle(0, 0, Forms.ScreenWidth, Forms.ScreenHeight));
             page.ForceLayout();
@@ -141,6 +198,11 @@ namespace Handset
             if (line != null)
             {
                 text.Append(' ', depth * 2).AppendLine(line);
+                var drawn = Natives.Drawn(element);
+                if (!string.IsNullOrEmpty(drawn))
+                {
+                    text.Append(' ', depth * 2 + 2).AppendLine("android: " + drawn);
+                }
                 depth++;
             }
             foreach (var child in Children(element))
@@ -185,7 +247,7 @@ namespace Handset
                     break;
                 case Layout _:
                 case BoxView _:
-                    if (string.IsNullOrEmpty(element.StyleId) && !Tappable(element))
+                    if (string.IsNullOrEmpty(element.StyleId) && !Tappable(element) && Natives.Renderer(element) == null)
                     {
                         return null;
                     }
@@ -227,6 +289,10 @@ namespace Handset
                     return cell.Text;
                 case ToolbarItem item:
                     return item.Text;
+                case FlyoutPage drawer:
+                    return drawer.Flyout.Title;
+                case WebView web:
+                    return (web.Source as UrlWebViewSource)?.Url;
                 default:
                     return null;
             }
@@ -242,13 +308,18 @@ namespace Handset
         /// </summary>
         public static Element Find(ActivityThread thread, string name)
         {
-            var page = thread.TopActivity is Xamarin.Forms.Platform.Android.FormsAppCompatActivity ? TopPage() : null;
-            if (page == null)
-            {
-                return null;
-            }
-            var shown = page.ToolbarItems.Cast<Element>().Concat(Children(page).SelectMany(Shown)).ToList();
+            var shown = Shown(thread);
             return shown.FirstOrDefault(e => e.StyleId == name) ?? shown.FirstOrDefault(e => Text(e) == name);
+        }
+
+        /// <summary>
+        /// The toolbar items and shown elements of the page on top.
+        /// </summary>
+        public static List<Element> Shown(ActivityThread thread)
+        {
+            var page = thread.TopActivity is Xamarin.Forms.Platform.Android.FormsAppCompatActivity ? TopPage() : null;
+            return page == null ? new List<Element>() : new[] { Drawer(page) }.Where(d => d != null).Cast<Element>()
+                .Concat(page.ToolbarItems).Concat(Children(page).SelectMany(Shown)).ToList();
         }
 
         /// <summary>
@@ -265,6 +336,11 @@ namespace Handset
             {
                 case ToolbarItem item:
                     ((IMenuItemController)item).Activate();
+                    return null;
+                case FlyoutPage drawer:
+                    drawer.IsPresented = !drawer.IsPresented;
+                    return null;
+                case View view when Natives.Tap(view):
                     return null;
                 case Button button:
                     ((IButtonController)button).SendClicked();

@@ -1,6 +1,7 @@
 // Stand-in for the phone: starts the head's launcher activity, runs the app's main loop and, after each command, shows the screen.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -22,6 +23,7 @@ namespace Handset
     {
         private readonly ActivityThread _thread;
         private readonly Dictionary<string, Func<string[], string>> _commands;
+        private List<Page> _attached = new List<Page>();
         private bool _off;
 
         /// <summary>
@@ -103,11 +105,21 @@ namespace Handset
                 // The app threw while handling the user's action; on a device it would close.
                 _thread.Looper.Crash = e;
             }
-            WaitIdle();
             return note == null ? Screen() : note + "\n" + Screen();
         }
 
-        public string Screen() => _off ? "(off)" : OnMain(() => Display.Show(_thread));
+        /// <summary>
+        /// What the user sees once the app has settled.
+        /// </summary>
+        public string Screen()
+        {
+            if (_off)
+            {
+                return "(off)";
+            }
+            WaitIdle();
+            return OnMain(() => Display.Show(_thread));
+        }
 
         /// <summary>
         /// The user leaves the app: it goes to sleep (saving its settings) and its main thread ends.
@@ -125,6 +137,8 @@ namespace Handset
             {
                 Thread.Sleep(10);
             }
+            // The app's process ends with it: none of its pages answers messages any more.
+            typeof(MessagingCenter).GetMethod("ClearSubscribers", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
         }
 
         private T OnMain<T>(Func<T> func)
@@ -170,7 +184,43 @@ namespace Handset
                 Thread.Sleep(10);
                 var looper = _thread.Looper;
                 quiet = looper.IsQueueEmpty && (looper.IsIdle || _thread.Dialogs.Count > 0) ? quiet + 1 : 0;
+                if (looper.IsQueueEmpty && looper == Android.OS.Looper.MainLooper && OnMain(ShowPages))
+                {
+                    quiet = 0;
+                }
             }
+        }
+
+        /// <summary>
+        /// What the next frame does on a device: pages that came onto the window are laid out and
+        /// appear, those that left it disappear. True when any did.
+        /// </summary>
+        private bool ShowPages()
+        {
+            var attached = Display.Attached(_thread);
+            var gone = _attached.Except(attached).Reverse().ToList();
+            var come = attached.Except(_attached).ToList();
+            _attached = attached;
+            try
+            {
+                foreach (var page in gone)
+                {
+                    ((IPageController)page).SendDisappearing();
+                }
+                if (come.Count > 0)
+                {
+                    Display.Attach(attached[0]);
+                }
+                foreach (var page in come)
+                {
+                    ((IPageController)page).SendAppearing();
+                }
+            }
+            catch (Exception e)
+            {
+                _thread.Looper.Crash = e;
+            }
+            return gone.Count + come.Count > 0;
         }
 
         private Element Find(string[] words, int count, out string note)
@@ -184,7 +234,7 @@ namespace Handset
         private string Tap(string[] words)
         {
             var element = Find(words, words.Length, out var note);
-            return element == null ? note : Display.Tap(element);
+            return element == null ? Natives.TapText(Display.Shown(_thread), string.Join(" ", words)) : Display.Tap(element);
         }
 
         private string Type(string[] words)
@@ -228,8 +278,19 @@ namespace Handset
             return null;
         }
 
-        // Hook: a touch goes through the view's Android renderer (its OnTouchEvent), which this phone does not make yet.
-        private string Touch(string[] words) => "touch needs the view's renderer, which this phone does not make yet";
+        /// <summary>
+        /// A touch at a height (dp from the view's top) goes through the view's Android renderer.
+        /// </summary>
+        private string Touch(string[] words)
+        {
+            var element = Find(words, 1, out var note);
+            var renderer = element == null ? null : Natives.Renderer(element);
+            if (renderer == null || words.Length < 2 || !float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var y))
+            {
+                return note ?? (renderer == null ? words[0] + " has no Android renderer" : "touch takes a name and a height");
+            }
+            return Natives.Touch(renderer.View, y) ? null : words[0] + " takes no touch";
+        }
 
         private string Answer(string[] words)
         {
@@ -271,8 +332,7 @@ namespace Handset
             return null;
         }
 
-        // Hook: a GCM message reaches the head's GcmListenerService (OnMessageReceived), which this phone does not run yet.
-        private string Push(string[] words) => "push needs the app's GCM service, which this phone does not run yet";
+        private string Push(string[] words) => Natives.Push(words);
 
         private string Photo(string[] words)
         {
