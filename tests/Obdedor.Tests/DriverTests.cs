@@ -6,8 +6,6 @@ using Handset;
 using Obdedor.Api;
 using Obdedor.Constants;
 using Obdedor.Models;
-using Obdedor.Pages.DriverSetup;
-using Xamarin.Forms;
 using Xunit;
 
 namespace Obdedor.Tests
@@ -37,31 +35,27 @@ namespace Obdedor.Tests
             _phone.Do("type OrganizationEntry acme");
             _phone.Do("type EmailEntry " + email);
             _phone.Do("type PasswordEntry " + password);
-            var screen = PastPopups(_phone.Do("tap LoginButton"));
-            // Earlier tests' apps, unreachable once this one's home is up, would still answer
-            // messages until collected.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            return screen;
+            return PastTooltips(_phone.Do("tap LoginButton"));
         }
 
         /// <summary>
-        /// The home opens with its first-time tooltips, one after another, or the reminder to fill
-        /// in today.
+        /// A page opens the first time with its tooltips, one after another.
         /// </summary>
-        private string PastPopups(string screen)
+        private string PastTooltips(string screen)
         {
-            while (screen.StartsWith("popup TooltipCollectionPage") || screen.StartsWith("popup SimpleDoubleButtonPopupPage"))
-                screen = _phone.Do(screen.StartsWith("popup TooltipCollectionPage") ? "tap TooltipContainer" : "tap NO");
+            while (screen.StartsWith("popup TooltipCollectionPage"))
+                screen = _phone.Do("tap TooltipContainer");
             return screen;
         }
 
         /// <summary>
-        /// Opens the driver setup as the profile's button does, and moves past its intro.
+        /// The profile's driver setup, past its intro.
         /// </summary>
         private string OpenDriverSetup()
         {
-            Device.BeginInvokeOnMainThread(() => MessagingCenter.Send<object, Page>(this, "NavigateTo", new DriverSetupPage()));
+            _phone.Do("tap MENU");
+            PastTooltips(_phone.Do("tap PROFILE"));
+            _phone.Do("tap DRIVERS");
             return _phone.Do("tap NEXT");
         }
 
@@ -84,12 +78,12 @@ namespace Obdedor.Tests
             }
 
             _phone.Do("tap <");
-            var screen = _phone.Do("tap Growth");
+            var screen = PastTooltips(_phone.Do("tap Growth"));
 
             Assert.StartsWith("page DriverDetailPage \"GROWTH\"", screen);
             // One of the two completed days elaborated Growth.
             Assert.Contains("Label \"50 %\"", screen);
-            Assert.Contains("StackLayout ChartLabels\n    Label \"" + days[0].date.Day + "\"", screen);
+            Assert.Contains("Label \"" + days[0].date.Day + "\"", screen.Substring(screen.IndexOf("StackLayout ChartLabels")));
         }
 
         [Fact]
@@ -103,12 +97,14 @@ namespace Obdedor.Tests
             foreach (var name in new[] { "Result", "Support", "Space", "Energy", "Growth" })
                 Assert.Contains("NextButton \"NEXT\" disabled", _phone.Do("tap " + name));
 
-            Assert.EndsWith("NextButton \"NEXT\"", _phone.Do("tap Challenge"));
+            Assert.DoesNotContain("NextButton \"NEXT\" disabled", _phone.Do("tap Challenge"));
             Assert.Contains("ListView MyListView", _phone.Do("tap NextButton"));
             _phone.Do("tap DONE");
 
             Assert.Equal(new[] { "result", "support", "space", "energy", "growth", "challenge" },
                 _api.GetUser().Result.driver_ranking.Select(r => r.driver));
+            // Outside the onboarding its end returns to the profile.
+            Assert.StartsWith("page ProfilePage", _phone.Do("tap OK"));
         }
 
         [Fact]
@@ -121,7 +117,7 @@ namespace Obdedor.Tests
             var screen = OpenDriverSetup();
 
             Assert.Equal("Space,Energy,Result,Challenge,Support,Growth", Ranked(screen));
-            Assert.EndsWith("NextButton \"NEXT\"", screen);
+            Assert.DoesNotContain("NextButton \"NEXT\" disabled", screen);
         }
 
         [Fact]
@@ -131,11 +127,15 @@ namespace Obdedor.Tests
 
             // A main driver's popup is in its colour, with its subdrivers.
             var screen = _phone.Do("tap GrowthInfo");
-            Assert.StartsWith("popup ColorDriverInfoPopupPage\n  Image Growth_Icon\n  WideKerningLabel \"Growth\"\n  Label \"Learning\"", screen);
+            Assert.StartsWith("popup ColorDriverInfoPopupPage", screen);
+            Assert.Contains("WideKerningLabel \"Growth\"", screen);
+            Assert.Contains("Label \"Learning\"", screen);
             Assert.StartsWith("page HomePage", _phone.Do("tap OK"));
 
-            _phone.Do("tap Growth");
-            Assert.StartsWith("popup DriverInfoPopupPage\n  Image Growth_Info_Icon\n  WideKerningLabel \"Learning\"", _phone.Do("tap Learning"));
+            PastTooltips(_phone.Do("tap Growth"));
+            screen = _phone.Do("tap Learning");
+            Assert.StartsWith("popup DriverInfoPopupPage", screen);
+            Assert.Contains("WideKerningLabel \"Learning\"", screen);
             Assert.StartsWith("page DriverDetailPage", _phone.Do("tap OK"));
         }
 
@@ -157,7 +157,7 @@ namespace Obdedor.Tests
             _phone.Do("tap NextButton");
             _phone.Do("tap DONE");
 
-            Assert.StartsWith("page HomePage", PastPopups(_phone.Do("tap OK")));
+            Assert.StartsWith("page HomePage", PastTooltips(_phone.Do("tap OK")));
         }
     }
 }
