@@ -38,6 +38,7 @@ namespace Obdedor.Views
             {
                 TextAlignment = TextAlignment.Start,
                 BackgroundColor = Color.Transparent,
+                TextColor = (Color)Application.Current.Resources["DarkGray"],
                 ContentLayout = new Button.ButtonContentLayout(Button.ButtonContentLayout.ImagePosition.Right, 10),
                 Command = new Command(() => Expanded = !Expanded)
             };
@@ -52,6 +53,7 @@ namespace Obdedor.Views
                     Text = (i + 1).ToString(),
                     ImageSource = Smileys.GetColorIcon(0.5 + rating * 0.5),
                     BackgroundColor = Color.Transparent,
+                    TextColor = (Color)Application.Current.Resources["DarkGray"],
                     HorizontalOptions = LayoutOptions.FillAndExpand,
                     Command = new Command(() => Pick(rating))
                 });
