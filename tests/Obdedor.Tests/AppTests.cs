@@ -18,30 +18,10 @@ namespace Obdedor.Tests
     /// the load-error popup and logout, through the phone against the server stand-in.
     /// </summary>
     [Collection(ServerFixture.Collection)]
-    public class AppTests : IClassFixture<ServerFixture>, IDisposable
+    public class AppTests : PhoneTests
     {
-        private readonly ServerFixture _server;
-        private readonly string _data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        private Phone _phone;
-
-        public AppTests(ServerFixture server)
+        public AppTests(ServerFixture server) : base(server)
         {
-            _server = server;
-            _phone = new Phone(server.Url, _data);
-        }
-
-        public void Dispose()
-        {
-            _phone.Dispose();
-            Directory.Delete(_data, true);
-        }
-
-        private string LogIn(string password = "anna-pass")
-        {
-            _phone.Do("type OrganizationEntry acme");
-            _phone.Do("type EmailEntry anna@acme.test");
-            _phone.Do("type PasswordEntry " + password);
-            return _phone.Do("tap LoginButton");
         }
 
         /// <summary>
@@ -91,7 +71,7 @@ namespace Obdedor.Tests
         [Fact]
         public void WrongPasswordShowsServersMessage()
         {
-            var screen = LogIn("wrong");
+            var screen = LogIn(password: "wrong");
 
             Assert.StartsWith("popup SimpleSingleButtonPopupPage", screen);
             Assert.Contains("\"Wrong organisation, e-mail address or password.\"", screen);

@@ -11,31 +11,13 @@ using Xunit;
 namespace Obdedor.Tests
 {
     [Collection(ServerFixture.Collection)]
-    public class DriverTests : IClassFixture<ServerFixture>, IDisposable
+    public class DriverTests : PhoneTests
     {
-        private readonly Phone _phone;
-        private readonly string _data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         // Signed in with the app's session, as a second client of the same user.
         private readonly ObdedorApi _api = new ObdedorApi();
 
-        public DriverTests(ServerFixture server)
+        public DriverTests(ServerFixture server) : base(server)
         {
-            _phone = new Phone(server.Url, _data);
-        }
-
-        public void Dispose()
-        {
-            _phone.Dispose();
-            if (Directory.Exists(_data))
-                Directory.Delete(_data, true);
-        }
-
-        private string LogIn(string email, string password)
-        {
-            _phone.Do("type OrganizationEntry acme");
-            _phone.Do("type EmailEntry " + email);
-            _phone.Do("type PasswordEntry " + password);
-            return PastTooltips(_phone.Do("tap LoginButton"));
         }
 
         /// <summary>
@@ -66,7 +48,7 @@ namespace Obdedor.Tests
         [Fact]
         public void DetailPageShowsTheMonthFromTheServer()
         {
-            LogIn("anna@acme.test", "anna-pass");
+            PastTooltips(LogIn());
             // Last month's work days are all in the past, so the server has them to fill in.
             var start = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1);
             var days = _api.GetEvaluations(start, start.AddMonths(1)).Result.Where(e => e.id > 0).ToList();
@@ -89,7 +71,7 @@ namespace Obdedor.Tests
         [Fact]
         public void RankingAllSixEnablesNextAndSubmitStoresIt()
         {
-            LogIn("anna@acme.test", "anna-pass");
+            PastTooltips(LogIn());
             OpenDriverSetup();
             // The saved ranking is taken back out, so nothing is ranked.
             foreach (var driver in Drivers.List)
@@ -110,7 +92,7 @@ namespace Obdedor.Tests
         [Fact]
         public void SavedRankingIsPreselected()
         {
-            LogIn("anna@acme.test", "anna-pass");
+            PastTooltips(LogIn());
             _api.PatchDriverPrefs(new[] { "space", "energy", "result", "challenge", "support", "growth" }
                 .Select(k => new User.DriverRanking { driver = k, subdrivers = new List<string>() }).ToList()).Wait();
 
@@ -123,7 +105,7 @@ namespace Obdedor.Tests
         [Fact]
         public void TappedDriverOpensItsPopupAndCloseRemovesIt()
         {
-            LogIn("anna@acme.test", "anna-pass");
+            PastTooltips(LogIn());
 
             // A main driver's popup is in its colour, with its subdrivers.
             var screen = _phone.Do("tap GrowthInfo");
@@ -142,7 +124,7 @@ namespace Obdedor.Tests
         [Fact]
         public void FirstLoginGoesThroughOnboardingToDriverSetupAndHome()
         {
-            Assert.StartsWith("page OnBoardingPage", LogIn("bram@acme.test", "bram-pass"));
+            Assert.StartsWith("page OnBoardingPage", PastTooltips(LogIn("bram@acme.test", "bram-pass")));
             Assert.Contains("browser: http://support.example/", _phone.Do("tap Tap here for the full privacy statement."));
             _phone.Do("back");
 

@@ -23,22 +23,10 @@ namespace Obdedor.Tests
     /// what their native views hold and draw, pushes, token registration, the status bar.
     /// </summary>
     [Collection(ServerFixture.Collection)]
-    public class DroidTests : IClassFixture<ServerFixture>, IDisposable
+    public class DroidTests : PhoneTests
     {
-        private readonly ServerFixture _server;
-        private readonly string _data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        private Phone _phone;
-
-        public DroidTests(ServerFixture server)
+        public DroidTests(ServerFixture server) : base(server)
         {
-            _server = server;
-            _phone = new Phone(server.Url, _data);
-        }
-
-        public void Dispose()
-        {
-            _phone.Dispose();
-            Directory.Delete(_data, true);
         }
 
         /// <summary>

@@ -17,28 +17,16 @@ namespace Obdedor.Tests
     /// until a test fills it in.
     /// </summary>
     [Collection(ServerFixture.Collection)]
-    public class EvalTests : IClassFixture<ServerFixture>, IDisposable
+    public class EvalTests : PhoneTests
     {
-        private readonly string _dataDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly ObdedorApi _api = new ObdedorApi();
-        private readonly Phone _phone;
 
-        public EvalTests(ServerFixture server)
+        public EvalTests(ServerFixture server) : base(server)
         {
-            _phone = new Phone(server.Url, _dataDir);
             // The fill-in reminder would cover the home page in the afternoon.
             Settings.ShownFillInReminder = DateTime.Now;
-            Do("type OrganizationEntry acme");
-            Do("type EmailEntry anna@acme.test");
-            Do("type PasswordEntry anna-pass");
-            Do("tap LOG IN");
+            Shown("log in", LogIn());
             Do("tap <");
-        }
-
-        public void Dispose()
-        {
-            _phone.Dispose();
-            Directory.Delete(_dataDir, true);
         }
 
         [Fact]
@@ -123,9 +111,13 @@ namespace Obdedor.Tests
         /// Carries out the command and closes the tooltips it brings up; fails on a name the screen
         /// does not show and on a crash.
         /// </summary>
-        private string Do(string command)
+        private string Do(string command) => Shown(command, _phone.Do(command));
+
+        /// <summary>
+        /// The screen after the command, past the tooltips it brought up.
+        /// </summary>
+        private string Shown(string command, string screen)
         {
-            var screen = _phone.Do(command);
             while (screen.StartsWith("popup TooltipCollectionPage"))
                 screen = _phone.Do("tap TooltipContainer");
             Assert.False(screen.StartsWith("nothing") || screen.StartsWith("crash"), command + "\n" + screen);

@@ -9,33 +9,21 @@ using Xunit;
 namespace Obdedor.Tests
 {
     [Collection(ServerFixture.Collection)]
-    public class MenuTests : IClassFixture<ServerFixture>, IDisposable
+    public class MenuTests : PhoneTests
     {
-        private readonly string _data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        private readonly Phone _phone;
-
-        public MenuTests(ServerFixture server)
+        public MenuTests(ServerFixture server) : base(server)
         {
             Directory.CreateDirectory(_data);
-            _phone = new Phone(server.Url, _data);
-            _phone.Do("type OrganizationEntry acme");
-            _phone.Do("type EmailEntry anna@acme.test");
-            _phone.Do("type PasswordEntry anna-pass");
-            Do("tap LoginButton");
+            Closed(LogIn());
         }
 
-        public void Dispose()
-        {
-            _phone.Dispose();
-            Directory.Delete(_data, true);
-        }
+        private string Do(string command) => Closed(_phone.Do(command));
 
         /// <summary>
-        /// The screen after the command, with the tooltips and reminders that pop up on the way closed.
+        /// The screen with the tooltips and reminders that popped up closed.
         /// </summary>
-        private string Do(string command)
+        private string Closed(string screen)
         {
-            var screen = _phone.Do(command);
             while (Regex.IsMatch(screen, "^popup (?!SimpleSingleButtonPopupPage)", RegexOptions.Multiline))
                 screen = _phone.Do("back");
             return screen;
