@@ -20,7 +20,7 @@ var gate = new object();
 var sessions = new Dictionary<string, Account>();
 var evaluations = new List<Evaluation>();
 var pictures = new Dictionary<int, (byte[] Bytes, string Type)>();
-var gcmTokens = new Dictionary<Account, string>();
+var gcmTokens = new Dictionary<string, Account>();
 var acknowledgements = new List<(Account User, int Id)>();
 
 IResult Error(int status, string text) => Results.Json(new { error = text }, statusCode: status);
@@ -185,12 +185,17 @@ signedIn.MapGet("/drivers/summary", (HttpContext context, DateTime start, DateTi
     }
 });
 
-signedIn.MapPost("/gcm_token", (HttpContext context, GcmToken body) =>
+// The app registers at each start, before a login too: a device without a session is kept for the
+// broadcasts to /topics/global.
+api.MapPost("/gcm_token", (HttpContext context, GcmToken body) =>
 {
-    var user = Me(context);
+    Account user;
     lock (gate)
-        gcmTokens[user] = body.token;
-    Console.WriteLine($"GCM token of {user.email}: {body.token}");
+    {
+        sessions.TryGetValue(context.Request.Headers.Authorization.ToString().Replace("Bearer ", ""), out user);
+        gcmTokens[body.token] = user;
+    }
+    Console.WriteLine($"GCM token of {user?.email ?? "a device without a session"}: {body.token}");
     return Results.Ok();
 });
 
