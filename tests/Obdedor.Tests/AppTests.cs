@@ -138,6 +138,12 @@ namespace Obdedor.Tests
             Assert.Contains("WideKerningLabel \"" + start.AddMonths(1).ToString("MMMM yyyy") + "\"", screen);
             Assert.DoesNotContain("EvalGraphButton \"7\"", screen);
             Assert.All(chart.Data, d => Assert.Equal(0, d.Frequency));
+
+            // Offline, a month change shows why it failed and the app stays open.
+            Settings.ApiAddress = _server.Url + "/gone";
+            screen = _phone.Do("tap <");
+            Assert.StartsWith("popup SimpleSingleButtonPopupPage", screen);
+            Assert.Contains("\"Not Found\"", screen);
         }
 
         [Fact]

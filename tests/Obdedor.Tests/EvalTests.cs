@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Handset;
 using Obdedor.Api;
@@ -92,6 +93,19 @@ namespace Obdedor.Tests
 
             Assert.StartsWith("page HomePage", Do("tap YES"));
             Assert.Null((await LastMonth()).Single(e => e.id == id).completed_at);
+        }
+
+        [Fact]
+        public void SliderFromTenToHalfwayRatesFive()
+        {
+            Do("tap !");
+            Do("touch Hitbox 0");
+            // Halfway down the scale; the labels up to the rating are lit.
+            var screen = Do("touch Hitbox 215");
+            string Shade(int label) => Regex.Match(screen, "text \"" + label + "\" \\S+ \\d+ (#\\w+)").Groups[1].Value;
+
+            Assert.Equal(Shade(1), Shade(5));
+            Assert.NotEqual(Shade(5), Shade(6));
         }
 
         [Fact]

@@ -51,8 +51,8 @@ namespace Obdedor.Tooltips
 		{
 			_tooltipNumber++;
 			// Reaching Count means the last hint was shown; the popup removes itself and nothing
-			// is indexed.
-			if (_tooltipNumber == _tooltips.Count)
+			// is indexed, also for a tap that comes while it is being removed.
+			if (_tooltipNumber >= _tooltips.Count)
 			{
 				await PopupNavigation.Instance.RemovePageAsync(this);
 				return;
@@ -86,9 +86,9 @@ namespace Obdedor.Tooltips
 			// Center horizontally, or relative to box if defined
 			var x = TooltipBox.X + TooltipBox.Width / 2 - size / 2;
 			// Values outside 0..1, such as the default -1, keep the arrow centred. For
-			// ArrowLocation 0.5 on a 200-wide box at X 10, x is 110, the arrow's left edge.
+			// ArrowLocation 0.5 on a 200-wide box at X 10, x is 100, the arrow's left edge.
 			if (t.ArrowLocation >= 0 && t.ArrowLocation <= 1)
-				x = TooltipBox.X + t.ArrowLocation * TooltipBox.Width;
+				x = TooltipBox.X + t.ArrowLocation * TooltipBox.Width - size / 2;
 			// The arrow is 20 square and straddles the top edge by half its size, or the bottom
 			// edge for ArrowType.Bottom.
 			var y = TooltipBox.Y - size / 2;

@@ -62,6 +62,8 @@ namespace Obdedor.Pages.Eval
 
         private void Initialize()
         {
+            if (_viewModel != null)
+                _viewModel.PropertyChanged -= Vm_PropertyChanged;
             _viewModel = (EvalViewModel) BindingContext;
             _viewModel.PropertyChanged += Vm_PropertyChanged;
             UpdateViewForExactRating();

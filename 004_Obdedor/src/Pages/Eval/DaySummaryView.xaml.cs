@@ -17,11 +17,19 @@ namespace Obdedor.Pages.Eval
             };
         }
 
+        private ObdedorViewModel _viewModel;
+
         private void Initialize()
         {
-            ((ObdedorViewModel)BindingContext).PropertyChanged += (sender, e) => UpdateView();
+            // The view model it was bound to before stops updating it.
+            if (_viewModel != null)
+                _viewModel.PropertyChanged -= ViewModel_PropertyChanged;
+            _viewModel = (ObdedorViewModel)BindingContext;
+            _viewModel.PropertyChanged += ViewModel_PropertyChanged;
             UpdateView();
         }
+
+        private void ViewModel_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) => UpdateView();
 
         private void UpdateView()
         {

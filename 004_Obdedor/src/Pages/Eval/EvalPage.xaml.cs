@@ -440,7 +440,7 @@ namespace Obdedor.Pages.Eval
                 // Rating is ExactRating snapped to the nearest half, midpoints away from zero:
                 // 3.24 gives 3.0, 3.25 gives 3.5. It is reassigned only when the snapped value
                 // differs, so slider moves within one step raise no Rating change.
-                if (Math.Abs(Math.Round(_exactRating*2, MidpointRounding.AwayFromZero) - Rating)/2 > float.Epsilon)
+                if (Math.Abs(Math.Round(_exactRating*2, MidpointRounding.AwayFromZero)/2 - Rating) > float.Epsilon)
                 {
                     Rating = Math.Round(_exactRating*2, MidpointRounding.AwayFromZero)/2;
                 }

@@ -403,10 +403,10 @@ namespace Obdedor.Pages.Home
             foreach (var stackChild in GraphRatings.Children)
             {
                 // Children are expected to be ContentViews wrapping a button; a day without an
-                // evaluation wraps a label, and the loop returns when it reaches one.
+                // evaluation wraps a label, which is skipped.
                 var button = (stackChild as ContentView)?.Content as Button;
                 if (button == null)
-                    return;
+                    continue;
 
                 button.IsEnabled = state;
             }

@@ -37,12 +37,15 @@ namespace Obdedor.Pages.Home {
             PreviousCommand = new Command(() => {
                 SelectedDate = SelectedDate.AddMonths(-1);
             });
-            // Each month change reloads through async void, so an exception here is not observed
-            // by any caller, and quick taps can let an older month's results land after a newer
-            // one's.
+            // Each month change reloads through async void, so a failure is sent as
+            // "DisplayException" here, as no caller observes it.
             PropertyChanged += async (sender, e) => {
                 if (e.PropertyName == nameof(SelectedDate)) {
-                    await LoadData(User, SelectedDate);
+                    try {
+                        await LoadData(User, SelectedDate);
+                    } catch (Exception ex) {
+                        MessagingCenter.Send<object, Exception>(this, "DisplayException", ex);
+                    }
                 }
             };
         }
@@ -118,6 +121,11 @@ namespace Obdedor.Pages.Home {
             // Both requests run concurrently; WhenAll rethrows the first failure, and then neither
             // RadarChartData nor Evaluations is updated.
             await Task.WhenAll(taskSummary, taskEvaluations);
+            // Quick month taps can let an older month's results arrive after a newer one's; they
+            // are dropped.
+            if (date != SelectedDate) {
+                return;
+            }
             RadarChartData = taskSummary.Result.drivers.Select(e => {
                 return new RadarChartData {
                     AvgRating = e.rating,

@@ -89,7 +89,8 @@ namespace Obdedor.Pages.Profile
                     return;
 
                 var viewModel = (BindingContext as ProfileViewModel);
-                var user = await App.Api.UploadPicture(mediaFile.GetStream(), System.IO.Path.GetFileName(mediaFile.Path));
+                using var stream = mediaFile.GetStream();
+                var user = await App.Api.UploadPicture(stream, System.IO.Path.GetFileName(mediaFile.Path));
                 // Assigning the user returned by the upload also raises Picture, so the avatar
                 // refreshes from the server's picture_url.
                 viewModel.User = user;
@@ -117,7 +118,8 @@ namespace Obdedor.Pages.Profile
                     return;
 
                 var viewModel = (BindingContext as ProfileViewModel);
-                var user = await App.Api.UploadPicture(mediaFile.GetStream(), System.IO.Path.GetFileName(mediaFile.Path));
+                using var stream = mediaFile.GetStream();
+                var user = await App.Api.UploadPicture(stream, System.IO.Path.GetFileName(mediaFile.Path));
                 viewModel.User = user;
 
             }
