@@ -47,8 +47,8 @@ namespace Obdedor.Droid
 			intent.AddFlags(ActivityFlags.SingleTop);
 			intent.PutExtra("FromNotificationId", id);
 			// Request code 0 and OneShot mean each new notification's intent replaces the previous
-			// pending one.
-			var pendingIntent = PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.OneShot);
+			// pending one; UpdateCurrent gives an untapped one this message's extras.
+			var pendingIntent = PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.OneShot | PendingIntentFlags.UpdateCurrent);
 
 			var notification = new NotificationCompat.Builder(this, MainActivity.NotificationChannelId)
                 .SetDefaults((int) NotificationDefaults.All)

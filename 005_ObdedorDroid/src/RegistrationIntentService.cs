@@ -20,7 +20,7 @@ namespace Obdedor.Droid
         /// Failures, including a token or upload error, are swallowed; registration is retried only
         /// when the token is refreshed.
         /// </summary>
-        protected override async void OnHandleIntent(Intent intent)
+        protected override void OnHandleIntent(Intent intent)
         {
             try
             {
@@ -33,8 +33,9 @@ namespace Obdedor.Droid
                     token = instanceID.GetToken("YOUR_GCM_SENDER_ID", GoogleCloudMessaging.InstanceIdScope, null);
                 }
                 // The token is sent to the server before the topic subscription; if sending
-                // throws, the subscription is skipped.
-                await App.Api.SendGcmRegistrationToken(token);
+                // throws, the subscription is skipped. The worker thread waits for both, as the
+                // service stops once this returns.
+                App.Api.SendGcmRegistrationToken(token).Wait();
                 Subscribe(token);
             }
             catch (Exception)

@@ -89,9 +89,12 @@ namespace Obdedor.Tests
         public void ButtonsGetTheBarChartInTheirColourAndRectangularOnesTurnGreyWhileDisabled()
         {
             var rectangular = new RectangularButton { StyleId = "go", Text = "Go", BackgroundColor = Color.Blue, TextColor = Color.Yellow };
-            var screen = Show(new Button { StyleId = "bar", Text = "Bar", BackgroundColor = Color.Red }, rectangular);
+            var screen = Show(new Button { StyleId = "bar", Text = "Bar", BackgroundColor = Color.Red }, rectangular,
+                new RectangularButton { StyleId = "off", Text = "Off", BackgroundColor = Color.Blue, IsEnabled = false });
 
-            Assert.Matches("^android: rect 0,0,\\d+,\\d+ fill #FFFF0000; text \"Bar\" CircularStd-Bold", Drawn(screen, "bar"));
+            // A text colour left at its default stays black.
+            Assert.Matches("^android: rect 0,0,\\d+,\\d+ fill #FFFF0000; text \"Bar\" CircularStd-Bold \\d+ #FF000000", Drawn(screen, "bar"));
+            Assert.Contains($"fill {AndroidColor("Gray")}; text \"Off\" CircularStd-Book 16 #FFFFFFFF", Drawn(screen, "off"));
             Assert.Contains("fill #FF0000FF; text \"Go\" CircularStd-Book 16 #FFFFFF00 centred spacing 0.3", Drawn(screen, "go"));
             Assert.Contains($"fill {AndroidColor("Gray")}; text \"Go\" CircularStd-Book 16 #FFFFFFFF", Drawn(On(() => rectangular.IsEnabled = false), "go"));
             Assert.Contains("fill #FF0000FF; text \"Go\" CircularStd-Book 16 #FFFFFF00", Drawn(On(() => rectangular.IsEnabled = true), "go"));

@@ -32,8 +32,10 @@ namespace Obdedor.Droid.Renderers
                 Control.StateListAnimator = null;
                 Control.Typeface = _mainFont;
                 Control.SetPadding(0, 0, 0, 0);
-                // This replaces the black set above, so the element's TextColor wins.
-                Control.SetTextColor(Element.TextColor.ToAndroid());
+                // The element's TextColor replaces the black set above, unless it is left at its
+                // default.
+                if (!Element.TextColor.IsDefault)
+                    Control.SetTextColor(Element.TextColor.ToAndroid());
                 Control.SetBackground(Resources.GetDrawable(Resource.Drawable.Button_Barchart, null));
 
                 // Requires Button_Barchart to be a layer list holding a GradientDrawable with id

@@ -81,6 +81,9 @@ namespace Obdedor.Droid.Renderers
                 Control.Typeface = _mainFont;
                 UpdateTextTracking();
                 UpdateTextAlignment();
+                // A button that starts disabled gets the grey look at once.
+                if (!Element.IsEnabled)
+                    OnElementPropertyChanged(Element, new PropertyChangedEventArgs("IsEnabled"));
             }
         }
 

@@ -48,10 +48,10 @@ namespace Obdedor.Droid.Renderers
                     Orientation = Orientation.Horizontal,
                 });
 
-            // New buttons are added each time an element is set, so a reused layout would keep the
-            // old ones too.
+            // New buttons are made each time an element is set; a reused layout drops the old ones.
             if (Control != null && Element != null)
             {
+                Control.RemoveAllViews();
                 _onButton = new Button(_context)
                 {
                     Id = GenerateViewId(),
@@ -150,10 +150,12 @@ namespace Obdedor.Droid.Renderers
                     _offButton.Text = Element.OffText;
                     break;
                 case "IsToggled":
-                // The drawables keep the primary colour from creation, so a PrimaryColor change
-                // here updates only the text colours.
                 case "PrimaryColor":
                 case "SecondaryColor":
+                    // The drawables take a changed primary colour too, so fill and outline match
+                    // the text.
+                    _onDrawable.Paint.Color = Element.PrimaryColor.ToAndroid();
+                    _offDrawable.Paint.Color = Element.PrimaryColor.ToAndroid();
                     UpdateView();
                     break;
             }

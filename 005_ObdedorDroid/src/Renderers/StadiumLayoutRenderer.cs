@@ -52,11 +52,11 @@ namespace Obdedor.Droid.Renderers
         }
 
         /// <summary>
-        /// The base handler is not called here, so no other property change reaches the base
-        /// renderer.
+        /// The base renderer applies every change; a new background colour also redraws the pill.
         /// </summary>
         protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            base.OnElementPropertyChanged(sender, e);
             if (e.PropertyName == "BackgroundColor")
                 Invalidate();
         }

@@ -1,4 +1,5 @@
 // Stand-in for Android.App.Service and IntentService: app components the system starts for an intent, with no screen.
+using System.Threading;
 using Android.Content;
 
 namespace Android.App
@@ -26,8 +27,24 @@ namespace Android.App
         protected abstract void OnHandleIntent(Intent intent);
 
         /// <summary>
-        /// Handled on the main thread (a device uses a worker), so the phone waits for it like for the app's other work.
+        /// Handled on a worker thread, as on a device; the phone counts it as work under way, so it waits for it like
+        /// for the app's other work.
         /// </summary>
-        internal override void Start(Intent intent) => OnHandleIntent(intent);
+        internal override void Start(Intent intent)
+        {
+            var main = SynchronizationContext.Current;
+            main?.OperationStarted();
+            new Thread(() =>
+            {
+                try
+                {
+                    OnHandleIntent(intent);
+                }
+                finally
+                {
+                    main?.OperationCompleted();
+                }
+            }) { IsBackground = true }.Start();
+        }
     }
 }

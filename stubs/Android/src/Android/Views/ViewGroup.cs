@@ -33,6 +33,8 @@ namespace Android.Views
 
         public void RemoveView(View child) => _children.Remove(child);
 
+        public void RemoveAllViews() => _children.Clear();
+
         public void SetClipChildren(bool clipChildren) => ClipChildren = clipChildren;
 
         public void SetClipToPadding(bool clipToPadding) => ClipToPadding = clipToPadding;
