@@ -122,8 +122,8 @@ namespace Obdedor.Pages.Home {
             // RadarChartData nor Evaluations is updated.
             await Task.WhenAll(taskSummary, taskEvaluations);
             // Quick month taps can let an older month's results arrive after a newer one's; they
-            // are dropped.
-            if (date != SelectedDate) {
+            // are dropped once a month is shown, as the home's first load needs its data.
+            if (date != SelectedDate && RadarChartData != null) {
                 return;
             }
             RadarChartData = taskSummary.Result.drivers.Select(e => {
