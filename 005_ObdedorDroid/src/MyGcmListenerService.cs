@@ -52,8 +52,8 @@ namespace Obdedor.Droid
 
 			var notification = new NotificationCompat.Builder(this, MainActivity.NotificationChannelId)
                 .SetDefaults((int) NotificationDefaults.All)
-                .SetSmallIcon(2131165724)
-                .SetLargeIcon(BitmapFactory.DecodeResource(Resources, 2131165719))
+                .SetSmallIcon(Resource.Drawable.ic_small_icon)
+                .SetLargeIcon(BitmapFactory.DecodeResource(Resources, Resource.Drawable.ic_large_icon))
                 .SetContentTitle("OBDEDOR")
 				.SetContentText(message)
 				.SetAutoCancel(true)
