@@ -26,7 +26,7 @@ namespace Obdedor.Droid.Renderers
             base.OnElementChanged(e);
             // Path clipping needs a software layer below API 18, so it is set once when the first
             // element attaches.
-            if (e.OldElement == null && (int)Build.VERSION.SdkInt < 18)
+            if (e.OldElement == null && Build.VERSION.SdkInt < BuildVersionCodes.JellyBeanMr2)
                 SetLayerType(LayerType.Software, null);
         }
 

@@ -64,7 +64,7 @@ namespace Obdedor.Droid.Renderers
             else if (e.PropertyName == "BackgroundColor")
                 _bgColor = Element.BackgroundColor;
             else if (e.PropertyName == "TextColor")
-                _txtColor = ((Button)Element).TextColor;
+                _txtColor = Element.TextColor;
         }
 
         protected override void OnElementChanged(ElementChangedEventArgs<Button> e)
@@ -73,7 +73,7 @@ namespace Obdedor.Droid.Renderers
             if (Control != null && Element != null)
             {
                 _bgColor = Element.BackgroundColor;
-                _txtColor = ((Button)Element).TextColor;
+                _txtColor = Element.TextColor;
 
                 Control.SetBackgroundColor(_bgColor.ToAndroid());
                 Control.SetTextColor(_txtColor.ToAndroid());

@@ -11,6 +11,7 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
+        JellyBeanMr2 = 18,
         Lollipop = 21,
         P = 28
     }
