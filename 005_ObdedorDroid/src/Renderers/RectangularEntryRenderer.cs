@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using Android.Content;
 using Android.Graphics;
 using Obdedor.Droid.Renderers;
@@ -25,16 +24,6 @@ namespace Obdedor.Droid.Renderers
         {
             _context = context;
             _mainFont = Typeface.CreateFromAsset(_context.ApplicationContext.Assets, "CircularStd-Bold.otf");
-        }
-
-        protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            base.OnElementPropertyChanged(sender, e);
-
-            if (e.PropertyName == "FontSize")
-            {
-                var textView = Control;
-            }
         }
 
         protected override void OnElementChanged(ElementChangedEventArgs<Entry> e)
