@@ -41,9 +41,9 @@ namespace Obdedor.Droid.Renderers
                 // Requires Button_Barchart to be a layer list holding a GradientDrawable with id
                 // bgshapePressed; otherwise the cast or SetColor throws.
                 var backgroundClip = (LayerDrawable)Control.Background;
-                var shapeDrawablePressd =
+                var shapeDrawablePressed =
                     (GradientDrawable)backgroundClip.FindDrawableByLayerId(Resource.Id.bgshapePressed);
-                shapeDrawablePressd.SetColor((int)Element.BackgroundColor.ToAndroid());
+                shapeDrawablePressed.SetColor((int)Element.BackgroundColor.ToAndroid());
             }
         }
     }
