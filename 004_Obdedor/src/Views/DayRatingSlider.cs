@@ -248,20 +248,10 @@ namespace Obdedor.Views
 
         private Color EvaluateColor(float fraction, Color start, Color end)
         {
-            var startA = start.A;
-            var startR = start.R;
-            var startG = start.G;
-            var startB = start.B;
-
-            var endA = end.A;
-            var endR = end.R;
-            var endG = end.G;
-            var endB = end.B;
-
             // Each channel, alpha included, is blended linearly: fraction 0 gives start and 1
             // gives end.
-            return Color.FromRgba(startR + fraction * (endR - startR), startG + fraction * (endG - startG),
-                startB + fraction * (endB - startB), startA + fraction * (endA - startA));
+            return Color.FromRgba(start.R + fraction * (end.R - start.R), start.G + fraction * (end.G - start.G),
+                start.B + fraction * (end.B - start.B), start.A + fraction * (end.A - start.A));
         }
     }
 }
