@@ -1,7 +1,6 @@
 using Android.Runtime;
 using System;
 using Java.Interop;
-using Com.Dravavex.Chat.Settings;
 
 namespace Com.Dravavex.Chat.Settings
 {
@@ -58,7 +57,7 @@ namespace Com.Dravavex.Chat.Settings
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.dravavex.chat.settings']/class[@name='AttachmentTypesState']/constructor[@name='AttachmentTypesState' and count(parameter)=3 and parameter[1][@type='boolean'] and parameter[2][@type='boolean'] and parameter[3][@type='boolean']]"
 		[Register (".ctor", "(ZZZ)V", "")]
-		public unsafe AttachmentTypesState (bool screenshotEnabled, bool ImageFromGalleryEnabled, bool screenRecordingEnabled) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe AttachmentTypesState (bool screenshotEnabled, bool imageFromGalleryEnabled, bool screenRecordingEnabled) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;
@@ -68,7 +67,7 @@ namespace Com.Dravavex.Chat.Settings
 				// recording.
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				__args [0] = new JniArgumentValue (screenshotEnabled);
-				__args [1] = new JniArgumentValue (ImageFromGalleryEnabled);
+				__args [1] = new JniArgumentValue (imageFromGalleryEnabled);
 				__args [2] = new JniArgumentValue (screenRecordingEnabled);
 				// Same handle-then-construct order as the parameterless constructor, with the
 				// three flags passed to the Java constructor.
